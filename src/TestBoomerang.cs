@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class TestBoomerang : MonoBehaviour
+{
+	public TestBoomerang()
+	{
+	}
+
+		private void Start()
+	{
+	}
+
+		private void Update()
+	{
+	}
+
+		/// <summary>
+		/// Draws only in the editor gizmo pass; iTween needs at least two waypoints to form a path.
+		/// </summary>
+		private void OnDrawGizmos()
+	{
+		iTween.DrawPath(this.waypoint, Color.black);
+	}
+
+		public Transform[] waypoint;
+}
