@@ -326,7 +326,7 @@ public class SkillManager : MonoBehaviour
 				}
 				
 				// 対象Skillから一つ選択
-				Skills skill = haveSkill[Mathf.FloorToInt(Random.Range(0f, haveSkill.Length))];
+				Skills skill = haveSkill[Random.Range(0, haveSkill.Length)];
 
                 if (skill == Skills.lighting || skill == Skills.golem)
 				{

@@ -154,7 +154,7 @@ public class SoomlaManager : MonoBehaviour {
 
 		PurchaseStatus.instance.PurchaseSuccess();
 
-		GA.API.Business.NewEvent("BuyItem:"+item.Name, "USD", int.Parse((string.Empty+ (item.PurchaseType as PurchaseWithMarket).MarketItem.Price * 100d)));
+		GA.API.Business.NewEvent("BuyItem:"+item.Name, "USD", (int)System.Math.Round((item.PurchaseType as PurchaseWithMarket).MarketItem.Price * 100d));
 
 		Debug.Log("###@@@ Soomla Purchase Success : "+item.Name+", "+item.ItemId +" | string = "+s+ " | "+s2);
 

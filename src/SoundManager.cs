@@ -161,8 +161,8 @@ public class SoundManager : MonoBehaviour {
 		clipLibrary.Add(SoundType.skillBarrier, skillBarrierClip);
 		clipLibrary.Add(SoundType.skillLightning1, skillLightning1Clip);
 		clipLibrary.Add(SoundType.skillLightning2, skillLightning2Clip);
-		clipLibrary.Add(SoundType.skillGolem2, skillGolemClip);
-		clipLibrary.Add(SoundType.skillGolem, skillGolem2Clip);
+		clipLibrary.Add(SoundType.skillGolem, skillGolemClip);
+		clipLibrary.Add(SoundType.skillGolem2, skillGolem2Clip);
 		clipLibrary.Add(SoundType.skillFire, skillFireClip);
 		clipLibrary.Add(SoundType.skillHeal, skillHealClip);
 		clipLibrary.Add(SoundType.skillTime, skillTimeClip);

@@ -40,8 +40,6 @@ public class WitchMeteor : Enemy {
 		startPosition = spawnPos;
 		endPosition = targetPos;
 
-		EnemyManager.instance.AddToList (gameObject);
-
 		// Vector3.Angle is unsigned; the sign comes from whether the target lies below, so the
 		// meteor points along its path.
 		float angle = Vector3.Angle (targetPos - spawnPos, new Vector3 (-1, 0, 0)) * ((targetPos - spawnPos).y < 0 ? 1 : -1);

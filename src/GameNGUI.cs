@@ -2,14 +2,16 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Places the atlas pieces on the GUI buttons and runs the save-me countdown after a loss.
+/// The battle HUD: places the atlas pieces on the GUI buttons, shows the bars and mission pop-ups,
+/// runs pause, the save-me countdown after a loss, and the lose screen. Buttons reach the public
+/// handlers through UIButtonMessage.
 /// </summary>
-public class GameGUI : MonoBehaviour {
+public class GameNGUI : MonoBehaviour {
 	
 	private Hashtable size = new Hashtable();
 	private Hashtable offSet = new Hashtable();
 
-    public static GameGUI instance;
+    public static GameNGUI instance;
 	
 	/// <summary>
 	/// Atlas size in pixels; pixel sizes and offsets are divided by these to get UV values.
@@ -25,6 +27,15 @@ public class GameGUI : MonoBehaviour {
 	
 	private GameObject MissionDetail;
 	private GameObject SaveMeGroup;
+	
+	/// <summary>
+	/// The countdown prefab that Resume shows over the pause screen.
+	/// </summary>
+	public GameObject resumeNumber;
+	// Full width of each bar, taken the first time the bar is set.
+	private Hashtable barWidth = new Hashtable();
+	// Seconds a mission pop-up stays on screen.
+	private float missionTimer;
 	
 	void Awake () {
         instance = this;
@@ -154,8 +165,15 @@ public class GameGUI : MonoBehaviour {
 			// This assumes SaveMeGroup was found in Awake, because SetGameLose has turned it on.
 			SpriteAnimator.AnimateToIndex(SaveMeGroup.transform.Find("countdown").renderer,5, 2, num-1);
 			if(saveMeTimer <= 0) {
-				SaveMeGroup.SetActive(false);
-				LoseGUI.SetActive(true);
+				SaveMeNo();
+			}
+		}
+		
+		if(missionTimer > 0) {
+			missionTimer -= Time.deltaTime;
+			if(missionTimer <= 0) {
+				MissionDetail.SetActive(false);
+				transform.Find("missionbg").gameObject.SetActive(false);
 			}
 		}
 		
@@ -180,5 +198,95 @@ public class GameGUI : MonoBehaviour {
 	public void SetGameLose() {
 		isGameLose = true;
 		SaveMeGroup.SetActive(true);
+		SoundManager.instance.LoseGame();
+	}
+	
+	public void SetHPPlayer(float value) {
+		SetBar("hpplayer", value);
+	}
+	
+	public void SetHPEnemy(float value) {
+		SetBar("hpenemy", value);
+	}
+	
+	public void SetCharge(float value) {
+		SetBar("charge", value);
+	}
+	
+	/// <summary>
+	/// Shrinks the bar's width to the value, clamped to 0..1.
+	/// </summary>
+	private void SetBar(string name, float value) {
+		Transform bar = transform.Find(name);
+		if(barWidth[name] == null) {
+			barWidth.Add(name, bar.localScale.x);
+		}
+		bar.localScale = new Vector3((float)barWidth[name] * Mathf.Clamp01(value), bar.localScale.y, bar.localScale.z);
+	}
+	
+	public void ShowUnlockMission() {
+		transform.Find("missionbg").gameObject.SetActive(true);
+		missionTimer = 3;
+	}
+	
+	public void ShowMissionComplete(string description) {
+		MissionDetail.SetActive(true);
+		MissionDetail.GetComponentInChildren<UILabel>().text = description;
+		missionTimer = 3;
+	}
+	
+	public void Pause() {
+		Time.timeScale = 0;
+		PauseGUI.SetActive(true);
+	}
+	
+	/// <summary>
+	/// The countdown sets timeScale back to 1 and calls Resume2.
+	/// </summary>
+	public void Resume() {
+		Instantiate(resumeNumber);
+	}
+	
+	public void Resume2() {
+		PauseGUI.SetActive(false);
+	}
+	
+	/// <summary>
+	/// Spends the save-me hearts and revives the hero, the mage and the clock; without enough
+	/// hearts the countdown goes on.
+	/// </summary>
+	public void SaveMeYes() {
+		int heartAmount = PlayerPrefs.GetInt("heartAmount", 2);
+		if(heartAmount < GameManager.GetSaveMeHeart()) {
+			return;
+		}
+		PlayerPrefs.SetInt("heartAmount", heartAmount - GameManager.GetSaveMeHeart());
+		isGameLose = false;
+		saveMeTimer = 5;
+		SaveMeGroup.SetActive(false);
+		GameManager.instance.DoSaveMe();
+		CharacterControl.instance.RestartGame();
+		WizardControl.instance.RestartGame();
+		CountDownManager.instance.RestartGame();
+		SoundManager.instance.Revive();
+	}
+	
+	/// <summary>
+	/// Shows the lose screen; its RewardManager starts when it is shown.
+	/// </summary>
+	public void SaveMeNo() {
+		isGameLose = false;
+		SaveMeGroup.SetActive(false);
+		LoseGUI.SetActive(true);
+	}
+	
+	public void Restart() {
+		Time.timeScale = 1;
+		Application.LoadLevel(2);
+	}
+	
+	public void MainMenu() {
+		Time.timeScale = 1;
+		Application.LoadLevel(1);
 	}
 }

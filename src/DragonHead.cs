@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// One of the dragon's three heads ("up", "mid", "down"). Its sheet is tileX fire frames wide
+/// (frame 1 is the closed mouth) and tileY rows high, the second row being the blink (hit) look.
+/// </summary>
+public class DragonHead : MonoBehaviour {
+
+	public int tileX = 3;
+	public int tileY = 2;
+	/// <summary>
+	/// Seconds a fire frame stays once Fire is no longer called, before the mouth closes again.
+	/// </summary>
+	public float holdTime = 0.2f;
+
+	private int frame = 1;
+	private bool isBlink;
+	private float fireTimer;
+
+	void Start () {
+		Show();
+	}
+
+	void Update () {
+		if(frame != 1) {
+			fireTimer += Time.deltaTime;
+			if(fireTimer > holdTime) {
+				frame = 1;
+				Show();
+			}
+		}
+	}
+
+	public void ToBlink(bool toBlink) {
+		isBlink = toBlink;
+		Show();
+	}
+
+	/// <summary>
+	/// Shows fire frame 1 to tileX; EnemyControl calls it every frame of the shot.
+	/// </summary>
+	public void Fire(int fireFrame) {
+		frame = Mathf.Clamp(fireFrame, 1, tileX);
+		fireTimer = 0;
+		Show();
+	}
+
+	private void Show() {
+		SpriteAnimator.AnimateToIndex(renderer, tileX, tileY, (isBlink ? tileX : 0) + frame - 1);
+	}
+}
