@@ -11,6 +11,7 @@ public abstract class UITweener : MonoBehaviour
 	bool mForward = true;
 	bool mStarted;
 	float mLastTime;
+	int mLastFrame;
 	internal readonly List<Action> finished = new List<Action>();
 
 	public void Play(bool forward)
@@ -34,29 +35,24 @@ public abstract class UITweener : MonoBehaviour
 		Update();
 	}
 
-	void OnEnable()
-	{
-		mStarted = false;
-	}
-
 	void Update()
 	{
+		// real time (NGUI ignores timeScale); counted from the frame it starts or comes back after a pause
 		float now = Time.realtimeSinceStartup;
-		if (!mStarted)
+		if (!mStarted || Time.frameCount > mLastFrame + 1)
 		{
 			mStarted = true;
 			mLastTime = now;
 		}
-		float step = duration > 0f ? (now - mLastTime) / duration : 1f;
+		float step = duration > 0f ? (now - mLastTime) / duration : 0f;
 		mLastTime = now;
+		mLastFrame = Time.frameCount;
 		mFactor += mForward ? step : -step;
-		if (mFactor < 1f && mFactor > 0f)
-		{
-			Sample(mFactor);
-			return;
-		}
+		bool done = duration <= 0f || mFactor > 1f || mFactor < 0f;
+		if (duration <= 0f) mFactor = mForward ? 1f : 0f;
 		mFactor = Mathf.Clamp01(mFactor);
 		Sample(mFactor);
+		if (!done) return;
 		enabled = false;
 		Action[] calls = finished.ToArray();
 		finished.Clear();

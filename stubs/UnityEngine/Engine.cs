@@ -178,7 +178,7 @@ namespace UnityEngine
 			go.destroyed = true;
 		}
 
-		static void Call(MonoBehaviour b, string name)
+		internal static void Call(MonoBehaviour b, string name)
 		{
 			MethodInfo m = FindMethod(b.GetType(), name, null);
 			if (m == null || m.GetParameters().Length > 0) return;

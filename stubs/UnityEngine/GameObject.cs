@@ -179,6 +179,8 @@ namespace UnityEngine
 				if (isEnabled == value) return;
 				isEnabled = value;
 				if (value && gameObject != null && gameObject.activeInHierarchy) Engine.Wake(gameObject);
+				var b = this as MonoBehaviour;
+				if (!value && b != null && b.onEnableDone) { b.onEnableDone = false; Engine.Call(b, "OnDisable"); }
 			}
 		}
 	}
