@@ -30,12 +30,16 @@ namespace PlayerApp
 		static partial void RegisterMenuResources();
 		static partial void RegisterBattleResources();
 		static partial void RegisterTutorialResources();
+		static partial void RegisterSkillResources();
+		static partial void RegisterBossResources();
 
 		static void RegisterResources()
 		{
 			RegisterMenuResources();
 			RegisterBattleResources();
 			RegisterTutorialResources();
+			RegisterSkillResources();
+			RegisterBossResources();
 		}
 
 		/// <summary>A new object, under parent when one is given, with the components of those types.</summary>

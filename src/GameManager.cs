@@ -107,7 +107,7 @@ public class GameManager : MonoBehaviour {
 	} 
 	
 	public void DoSaveMe() {
-		// Clears only the end flag. The lose screens are hidden through GameGUI.
+		// Clears only the end flag. The lose screens are hidden through GameNGUI.
 		isGameEnd = false;
 	}
 	

@@ -35,7 +35,10 @@ namespace UnityEngine
 
 	public class MeshRenderer : Renderer { }
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object
+	{
+		public float length = 0.5f;
+	}
 
 	public class AudioSource : Behaviour
 	{
@@ -43,12 +46,16 @@ namespace UnityEngine
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool loop, mute, playOnAwake;
-		public bool isPlaying { get; private set; }
 		public AudioClip lastPlayed;
+		bool playing;
+		float started;
 
-		public void Play() { isPlaying = true; lastPlayed = clip; }
-		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
+		// A clip plays for its length in real time, a looping one until stopped.
+		public bool isPlaying { get { return playing && clip != null && (loop || Time.realtimeSinceStartup - started < clip.length); } }
+
+		public void Play() { playing = true; started = Time.realtimeSinceStartup; lastPlayed = clip; }
+		public void Stop() { playing = false; }
+		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip c) { lastPlayed = c; }
 		public void PlayOneShot(AudioClip c, float volumeScale) { lastPlayed = c; }
 	}

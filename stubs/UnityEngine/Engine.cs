@@ -58,6 +58,7 @@ namespace UnityEngine
 			scene.Clear();
 			toDestroy.Clear();
 			pendingLevel = -1;
+			errors = 0;
 			Time.Reset();
 			Input.Reset();
 		}
@@ -182,8 +183,13 @@ namespace UnityEngine
 		{
 			MethodInfo m = FindMethod(b.GetType(), name, null);
 			if (m == null || m.GetParameters().Length > 0) return;
-			try { m.Invoke(b, null); }
-			catch (TargetInvocationException e) { errors++; Debug.LogError(e.InnerException.GetType().Name + " in " + b.GetType().Name + "." + name + ": " + e.InnerException.Message + "\n" + e.InnerException.StackTrace); }
+			Invoke(b, m, null);
+		}
+
+		internal static void Invoke(MonoBehaviour b, MethodInfo m, object[] args)
+		{
+			try { m.Invoke(b, args); }
+			catch (TargetInvocationException e) { errors++; Debug.LogError(e.InnerException.GetType().Name + " in " + b.GetType().Name + "." + m.Name + ": " + e.InnerException.Message + "\n" + e.InnerException.StackTrace); }
 		}
 
 		internal static MethodInfo FindMethod(Type type, string name, object arg)

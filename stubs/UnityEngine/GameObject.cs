@@ -116,7 +116,7 @@ namespace UnityEngine
 				MethodInfo m = Engine.FindMethod(c.GetType(), methodName, value);
 				if (m == null) continue;
 				received = true;
-				m.Invoke(c, m.GetParameters().Length == 0 ? null : new object[] { value });
+				Engine.Invoke((MonoBehaviour)c, m, m.GetParameters().Length == 0 ? null : new object[] { value });
 			}
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
