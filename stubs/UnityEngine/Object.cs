@@ -124,7 +124,7 @@ namespace UnityEngine
 			for (Type t = src.GetType(); t != null && t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || f.IsInitOnly) continue;
+					if (f.IsInitOnly) continue;
 					if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
 					if (!Serializable(f.FieldType)) continue;
 					f.SetValue(dst, Remap(f.GetValue(src), map));
