@@ -103,6 +103,7 @@ namespace UnityEngine
 		{
 			Time.BeginFrame(frameTime);
 			Input.BeginFrame();
+			DestroyPending();
 			var live = new List<MonoBehaviour>();
 			foreach (GameObject go in SceneObjects())
 				foreach (Component c in go.components.ToArray())
@@ -126,7 +127,8 @@ namespace UnityEngine
 			return !b.destroyed && !b.gameObject.destroyed && b.enabled && b.awoken && b.gameObject.activeInHierarchy;
 		}
 
-		static void EndOfFrame()
+		// Destroys asked for between frames (by a test) go before the next frame's Starts.
+		static void DestroyPending()
 		{
 			while (toDestroy.Count > 0)
 			{
@@ -135,6 +137,11 @@ namespace UnityEngine
 				foreach (Object o in list) DestroyNow(o);
 			}
 			scene.RemoveAll(g => g.destroyed);
+		}
+
+		static void EndOfFrame()
+		{
+			DestroyPending();
 			if (pendingLevel >= 0)
 			{
 				int level = pendingLevel;
