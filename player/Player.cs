@@ -131,26 +131,29 @@ namespace PlayerApp
 			{
 				GameObject go = FindUI(path);
 				if (go == null) return sb.Append("no object ").Append(path).Append('\n').ToString();
-				Describe(go.transform, PathOf(go.transform), sb);
+				Describe(go.transform, PathOf(go.transform), sb, true);
 			}
 			else
 				foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>())
-					if (t.parent == null && t.gameObject.activeSelf) Describe(t, t.gameObject.name, sb);
+					if (t.parent == null && t.gameObject.activeSelf) Describe(t, t.gameObject.name, sb, false);
 			return sb.ToString();
 		}
 
 		static string PathOf(Transform t) { return t.parent == null ? t.gameObject.name : PathOf(t.parent) + "/" + t.gameObject.name; }
 
-		static void Describe(Transform t, string path, StringBuilder sb)
+		static void Describe(Transform t, string path, StringBuilder sb, bool widths)
 		{
 			GameObject go = t.gameObject;
 			if (!go.activeSelf) return;
 			foreach (UILabel l in go.GetComponents<UILabel>()) sb.Append(path).Append(" label \"").Append(l.text).Append("\"\n");
 			foreach (UISprite s in go.GetComponents<UISprite>())
 				sb.Append(path).Append(" sprite ").Append(s.spriteName).Append(s.fillAmount < 1f ? " fill " + s.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "").Append('\n');
+			// Under a named path, renderer pieces show their width too (the HUD's bars are sized so).
+			if (widths && go.renderer != null && go.GetComponent<UIWidget>() == null)
+				sb.Append(path).Append(" width ").Append(t.localScale.x.ToString("0.00", CultureInfo.InvariantCulture)).Append('\n');
 			foreach (TextMesh m in go.GetComponents<TextMesh>()) sb.Append(path).Append(" text \"").Append(m.text).Append("\"\n");
 			foreach (GUIText g in go.GetComponents<GUIText>()) sb.Append(path).Append(" text \"").Append(g.text).Append("\"\n");
-			foreach (Transform c in t) Describe(c, path + "/" + c.gameObject.name, sb);
+			foreach (Transform c in t) Describe(c, path + "/" + c.gameObject.name, sb, widths);
 		}
 	}
 }
