@@ -67,7 +67,7 @@ namespace PlayerApp
 					if (words[0] == "tap") { Input.Release(point); Engine.Frame(); }
 					return "";
 				case "release":
-					Input.Release(Input.mousePosition + new Vector3(100, 0, 0));
+					Input.Release(Input.mousePosition);
 					Engine.Frame();
 					return "";
 				case "swipe":
@@ -95,11 +95,9 @@ namespace PlayerApp
 		/// <summary>An active object of that name, one with a collider first.</summary>
 		static GameObject Pickable(string name)
 		{
-			GameObject any = null;
 			foreach (Collider c in UnityEngine.Object.FindObjectsOfType<Collider>())
 				if (c.gameObject.name == name) return c.gameObject;
-			any = GameObject.Find(name);
-			return any;
+			return GameObject.Find(name);
 		}
 
 		static string Click(string path)

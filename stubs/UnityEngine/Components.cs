@@ -10,7 +10,6 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		public Texture2D() { }
-		public Texture2D(int width, int height) { }
 	}
 
 	public class Material : Object
@@ -22,7 +21,6 @@ namespace UnityEngine
 		public void SetTextureOffset(string property, Vector2 offset) { mainTextureOffset = offset; }
 		public void SetTextureScale(string property, Vector2 scale) { mainTextureScale = scale; }
 		public Vector2 GetTextureOffset(string property) { return mainTextureOffset; }
-		public Vector2 GetTextureScale(string property) { return mainTextureScale; }
 	}
 
 	public class Renderer : Component
@@ -30,7 +28,6 @@ namespace UnityEngine
 		Material mat;
 		public bool enabled = true;
 		public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -55,27 +52,22 @@ namespace UnityEngine
 
 		public void Play() { playing = true; started = Time.realtimeSinceStartup; lastPlayed = clip; }
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
-		public void PlayOneShot(AudioClip c) { lastPlayed = c; }
 		public void PlayOneShot(AudioClip c, float volumeScale) { lastPlayed = c; }
 	}
 
 	public class AudioListener : Behaviour
 	{
 		public static float volume = 1f;
-		public static bool pause;
 	}
 
 	public class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
 	}
 
 	public class GUIText : Behaviour
 	{
 		public string text = "";
-		public Color color = Color.white;
 	}
 
 	public class GUIStyle { }
@@ -94,7 +86,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5f;
 
 		public static Camera main
@@ -134,13 +125,11 @@ namespace UnityEngine
 		public Collider collider;
 		public Vector3 point;
 		public float distance;
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	/// <summary>A box of size (in local units) around its object's position, scaled by the object's scale.</summary>

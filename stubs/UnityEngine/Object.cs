@@ -34,9 +34,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
 
-		public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
 
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 
 		public static void DontDestroyOnLoad(Object obj)
 		{

@@ -35,7 +35,6 @@ namespace UnityEngine
 
 		/// <summary>The player's input for the next frame: the pointer moves to the point and presses or releases.</summary>
 		public static void Press(Vector3 point) { mousePosition = point; nextDown = true; }
-		public static void Move(Vector3 point) { mousePosition = point; }
 		public static void Release(Vector3 point) { mousePosition = point; nextUp = true; }
 		public static void Key(KeyCode key) { nextKeys.Add(key); }
 
@@ -55,9 +54,7 @@ namespace UnityEngine
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
-		public static bool GetMouseButton(int button) { return button == 0 && (held || down); }
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
-		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
 	}
 
 	public static class PlayerPrefs
@@ -91,7 +88,6 @@ namespace UnityEngine
 			string v;
 			return values.TryGetValue(key, out v) ? v : defaultValue;
 		}
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 		public static float GetFloat(string key, float defaultValue)
 		{
 			string v;
@@ -100,9 +96,6 @@ namespace UnityEngine
 		}
 		public static void SetInt(string key, int value) { Set(key, value.ToString()); }
 		public static void SetString(string key, string value) { Set(key, value.Replace("\n", " ")); }
-		public static void SetFloat(string key, float value) { Set(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteAll() { values.Clear(); Save(); }
 
 		static void Set(string key, string value) { values[key] = value; Save(); }
 
@@ -131,7 +124,6 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
 	}
 
 	public static class Application
@@ -141,7 +133,6 @@ namespace UnityEngine
 		public static string lastURL;
 		public static void LoadLevel(int level) { Engine.pendingLevel = level; }
 		public static void OpenURL(string url) { lastURL = url; Console.WriteLine("OpenURL " + url); }
-		public static void Quit() { }
 	}
 
 	public static class Resources
@@ -163,7 +154,6 @@ namespace UnityEngine
 			return o != null && type.IsInstanceOfType(o) ? o : null;
 		}
 
-		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 	}
 
 	public static class Screen
