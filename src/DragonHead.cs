@@ -8,27 +8,12 @@ public class DragonHead : MonoBehaviour {
 
 	public int tileX = 3;
 	public int tileY = 2;
-	/// <summary>
-	/// Seconds a fire frame stays once Fire is no longer called, before the mouth closes again.
-	/// </summary>
-	public float holdTime = 0.2f;
 
 	private int frame = 1;
 	private bool isBlink;
-	private float fireTimer;
 
 	void Start () {
 		Show();
-	}
-
-	void Update () {
-		if(frame != 1) {
-			fireTimer += Time.deltaTime;
-			if(fireTimer > holdTime) {
-				frame = 1;
-				Show();
-			}
-		}
 	}
 
 	public void ToBlink(bool toBlink) {
@@ -41,7 +26,6 @@ public class DragonHead : MonoBehaviour {
 	/// </summary>
 	public void Fire(int fireFrame) {
 		frame = Mathf.Clamp(fireFrame, 1, tileX);
-		fireTimer = 0;
 		Show();
 	}
 
