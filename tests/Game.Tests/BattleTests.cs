@@ -8,7 +8,7 @@ using Xunit;
 public class BattleTests
 {
 	// The battle (scene 2) after its Ready, the intro seen before; prefs set first.
-	static void Battle(params string[] prefs)
+	internal static void Battle(params string[] prefs)
 	{
 		Player.Start(1, null);
 		GameManager.HeroNum = GameManager.MageNum = 0;
@@ -20,7 +20,7 @@ public class BattleTests
 		Assert.False(GameManager.instance.isStarting);
 	}
 
-	static T Get<T>(object o, string field)
+	internal static T Get<T>(object o, string field)
 	{
 		Type t = o as Type ?? o.GetType();
 		return (T)t.GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(o is Type ? null : o);
@@ -33,9 +33,9 @@ public class BattleTests
 
 	static float Bar(string name) { return Player.FindUI("GUI/" + name).transform.localScale.x / 4f; }
 	static bool Active(string path) { return Player.FindUI(path) != null; }
-	static float HeroHp { get { return Get<float>(typeof(CharacterControl), "hp"); } }
+	internal static float HeroHp { get { return Get<float>(typeof(CharacterControl), "hp"); } }
 	static float TowerHp { get { return Get<float>(EnemyControl.instance, "hp"); } }
-	static int Combo { get { return ComboManager.instance.GetComboCount(); } }
+	internal static int Combo { get { return ComboManager.instance.GetComboCount(); } }
 	static int Charge { get { return WizardControl.instance.currentChargeLevel; } }
 
 	static bool Played(string clip)
@@ -44,7 +44,7 @@ public class BattleTests
 	}
 
 	// The swipe for a shot in the hero's reach, or null when none is.
-	static string InReach()
+	internal static string InReach()
 	{
 		foreach (Enemy e in UnityEngine.Object.FindObjectsOfType<Enemy>())
 		{
@@ -67,7 +67,7 @@ public class BattleTests
 	}
 
 	// No more waves and no shots on the way: the throws and the clock alone.
-	static void Calm()
+	internal static void Calm()
 	{
 		typeof(EnemyManager).GetField("waitForBossTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EnemyManager.instance, 1000f);
 		foreach (Enemy e in UnityEngine.Object.FindObjectsOfType<Enemy>())

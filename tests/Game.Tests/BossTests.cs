@@ -8,15 +8,7 @@ using Xunit;
 
 public class BossTests
 {
-	static T Get<T>(object o, string field)
-	{
-		Type t = o as Type ?? o.GetType();
-		return (T)t.GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(o is Type ? null : o);
-	}
-
-	static float HeroHp { get { return Get<float>(typeof(CharacterControl), "hp"); } }
-	static float BossHp { get { return Get<float>(EnemyControl.instance, "hp"); } }
-	static int Combo { get { return ComboManager.instance.GetComboCount(); } }
+	static float BossHp { get { return BattleTests.Get<float>(EnemyControl.instance, "hp"); } }
 	static int Coins { get { return CoinManager.instance.GetRecentCoin(); } }
 	static bool Changing { get { return GameManager.instance.isChangingEnemy; } }
 	static bool Boss(int n) { return EnemyControl.instance.isBossing && BossManager.instance.currentBoss == n && !Changing; }
@@ -24,25 +16,7 @@ public class BossTests
 	// The battle after Ready, started at tower 10 by the shop's tower skip.
 	static void Battle()
 	{
-		Player.Start(1, null);
-		GameManager.HeroNum = GameManager.MageNum = 0;
-		PlayerPrefs.SetInt("tutorial", 1);
-		PlayerPrefs.SetInt("skipTower3", 1);
-		PlayerPrefs.SetInt("heartAmount", 2);
-		Engine.LoadLevelNow(2);
-		Engine.errors = 0;
-		Player.Run("wait 4.2");
-	}
-
-	// The swipe for a shot in the hero's reach, or null when none is.
-	static string InReach()
-	{
-		foreach (Enemy e in UnityEngine.Object.FindObjectsOfType<Enemy>())
-		{
-			float x = e.transform.position.x - e.transform.localScale.x / 2, y = e.transform.position.y;
-			if (!Get<bool>(e, "wasHit") && x > -2.3f && x < -0.9f) return y > CharacterControl.UP_Y ? "up" : y > CharacterControl.MID_Y ? "right" : "down";
-		}
-		return null;
+		BattleTests.Battle("skipTower3=1", "heartAmount=2");
 	}
 
 	// Plays as a player: swipes at shots in reach and now and then to the right (which also meets the
@@ -53,7 +27,7 @@ public class BossTests
 		{
 			Assert.True(i < 60 * 600, "not in time");
 			Assert.False(GameManager.instance.isGameEnd);
-			string swipe = InReach();
+			string swipe = BattleTests.InReach();
 			if (fire && swipe == null && !Changing)
 			{
 				if (WizardControl.instance.currentChargeLevel == 0) WizardControl.instance.UpgradeBallToMax();
@@ -78,8 +52,8 @@ public class BossTests
 		Play(() =>
 		{
 			foreach (MonoBehaviour b in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>()) seen.Add(b.name);
-			seen.Add("Death " + Get<Death.State>(Death.instance, "state"));
-			seen.Add("Dragon " + Get<Dragon.State>(Dragon.instance, "state"));
+			seen.Add("Death " + BattleTests.Get<Death.State>(Death.instance, "state"));
+			seen.Add("Dragon " + BattleTests.Get<Dragon.State>(Dragon.instance, "state"));
 			return names.All(seen.Contains);
 		}, false);
 	}
@@ -95,12 +69,7 @@ public class BossTests
 	// No more waves and no shots on the way.
 	static void Calm()
 	{
-		typeof(EnemyManager).GetField("waitForBossTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EnemyManager.instance, 1000f);
-		foreach (Enemy e in UnityEngine.Object.FindObjectsOfType<Enemy>())
-		{
-			EnemyManager.instance.Remove(e.gameObject);
-			UnityEngine.Object.Destroy(e.gameObject);
-		}
+		BattleTests.Calm();
 		Player.Run("wait 0.1");
 	}
 
@@ -109,8 +78,8 @@ public class BossTests
 	{
 		ReachBoss(1);
 		Assert.Equal(35f, BossHp);
-		Play(() => UnityEngine.Object.FindObjectsOfType<Enemy>().Select(e => Get<Vector3>(e, "startPosition"))
-			.Any(a => Mathf.Abs(a.x - 1.3f) < 0.01f && UnityEngine.Object.FindObjectsOfType<Enemy>().Any(b => Get<Vector3>(b, "startPosition") == a + new Vector3(3.4f, 0, 0))), false);
+		Play(() => UnityEngine.Object.FindObjectsOfType<Enemy>().Select(e => BattleTests.Get<Vector3>(e, "startPosition"))
+			.Any(a => Mathf.Abs(a.x - 1.3f) < 0.01f && UnityEngine.Object.FindObjectsOfType<Enemy>().Any(b => BattleTests.Get<Vector3>(b, "startPosition") == a + new Vector3(3.4f, 0, 0))), false);
 		Assert.InRange(Defeat(), 300, 340);
 		Assert.Equal(3, PlayerPrefs.GetInt("heartAmount"));
 		Assert.Equal(0, Engine.errors);
@@ -184,30 +153,30 @@ public class BossTests
 	{
 		ReachBoss(2);
 		Calm();
-		float hp = HeroHp;
+		float hp = BattleTests.HeroHp;
 		Death.instance.DoSlash();
 		Player.Run("wait 0.5");
 		Player.Run("key D");
 		Player.Run("wait 0.6");
-		Assert.Equal(hp - 1, HeroHp);
+		Assert.Equal(hp - 1, BattleTests.HeroHp);
 		Death.instance.DoSlash();
 		Player.Run("wait 0.75");
 		Player.Run("key D");
 		Player.Run("wait 0.5");
-		Assert.Equal(hp - 1, HeroHp);
-		Assert.Equal(1, Combo);
+		Assert.Equal(hp - 1, BattleTests.HeroHp);
+		Assert.Equal(1, BattleTests.Combo);
 
 		EnemyManager.instance.DoSpawn(EnemyWave.SpawnType.Fw);
 		Player.Run("wait 0.5");
 		Player.Run("key D");
 		Player.Run("wait 1");
-		Assert.Equal(hp - 2, HeroHp);
+		Assert.Equal(hp - 2, BattleTests.HeroHp);
 		EnemyManager.instance.DoSpawn(EnemyWave.SpawnType.Fw);
 		Player.Run("wait 1.15");
 		Player.Run("key D");
 		Player.Run("wait 0.5");
-		Assert.Equal(hp - 2, HeroHp);
-		Assert.Equal(1, Combo);
+		Assert.Equal(hp - 2, BattleTests.HeroHp);
+		Assert.Equal(1, BattleTests.Combo);
 		Assert.Equal(0, Engine.errors);
 	}
 
@@ -216,18 +185,18 @@ public class BossTests
 	{
 		ReachBoss(3);
 		Calm();
-		float hp = HeroHp;
+		float hp = BattleTests.HeroHp;
 		Dragon.instance.DoTackle();
 		Player.Run("wait 1");
 		Player.Run("key D");
 		Player.Run("wait 4");
-		Assert.Equal(hp - 1, HeroHp);
+		Assert.Equal(hp - 1, BattleTests.HeroHp);
 		Dragon.instance.DoTackle();
 		Player.Run("wait 1.35");
 		Player.Run("key D");
 		Player.Run("wait 4");
-		Assert.Equal(hp - 1, HeroHp);
-		Assert.Equal(1, Combo);
+		Assert.Equal(hp - 1, BattleTests.HeroHp);
+		Assert.Equal(1, BattleTests.Combo);
 		Assert.Equal(0, Engine.errors);
 	}
 }
