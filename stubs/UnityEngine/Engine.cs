@@ -117,7 +117,6 @@ namespace UnityEngine
 				if (Runs(b) && b.started) Call(b, "Update");
 			foreach (MonoBehaviour b in live)
 				if (Runs(b) && b.started) Call(b, "OnGUI");
-			Input.EndFrame();
 			GUI.EndFrame();
 			EndOfFrame();
 		}

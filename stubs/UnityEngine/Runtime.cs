@@ -25,11 +25,11 @@ namespace UnityEngine
 		internal static void Reset() { timeScale = 1f; deltaTime = 0; time = 0; }
 	}
 
-	public enum KeyCode { None, W, S, D, A, Space, Escape }
+	public enum KeyCode { W, S, D }
 
 	public static class Input
 	{
-		static bool held, down, up, nextDown, nextUp;
+		static bool down, up, nextDown, nextUp;
 		static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), nextKeys = new HashSet<KeyCode>();
 		public static Vector3 mousePosition { get; private set; }
 
@@ -42,15 +42,12 @@ namespace UnityEngine
 		{
 			down = nextDown; up = nextUp;
 			nextDown = nextUp = false;
-			if (down) held = true;
 			keys.Clear();
 			keys.UnionWith(nextKeys);
 			nextKeys.Clear();
 		}
 
-		internal static void EndFrame() { if (up) held = false; }
-
-		internal static void Reset() { held = down = up = nextDown = nextUp = false; keys.Clear(); nextKeys.Clear(); }
+		internal static void Reset() { down = up = nextDown = nextUp = false; keys.Clear(); nextKeys.Clear(); }
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
