@@ -16,7 +16,7 @@ namespace PlayerApp
 			Obj("Main Camera", null, typeof(Camera), typeof(AudioListener)).transform.position = new Vector3(0, 0, -10);
 			Tappable(Obj("button", null, typeof(PlayButton)));
 			Obj("FixBarCoinWallet", null, typeof(UILabel));
-			Obj("ClickMe", null, typeof(global::Button));
+			Obj("ClickMe", null, typeof(global::Button), typeof(ClickListener));
 
 			GameObject purchase = Obj("PurchaseStatus");
 			PurchaseStatus status = purchase.AddComponent<PurchaseStatus>();

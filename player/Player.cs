@@ -105,7 +105,11 @@ namespace PlayerApp
 			GameObject go = FindUI(path);
 			if (go == null) return "no button " + path + "\n";
 			UIButtonMessage[] messages = go.GetComponents<UIButtonMessage>();
-			if (messages.Length == 0) GUI.Click(new Vector2(Screen.width / 2f, Screen.height / 2f));
+			if (messages.Length == 0)
+			{
+				if (go.GetComponent<global::Button>() == null) return "no button " + path + "\n";
+				GUI.Click(new Vector2(Screen.width / 2f, Screen.height / 2f));
+			}
 			foreach (UIButtonMessage m in messages) m.OnClick();
 			Engine.Frame();
 			return "";

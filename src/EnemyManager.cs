@@ -447,16 +447,17 @@ public class EnemyManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Loops until the list is empty. It relies on DoHitShield removing the enemy from the list, or
-	/// destroying it so the null check removes it; otherwise the loop never ends.
+	/// Loops until the list is empty, taking each enemy out before it explodes, so one that
+	/// DoHitShield leaves alive cannot hold the loop.
 	/// </summary>
 	public void DestroyExplosion() {
 		while(enemyList.Count > 0) {
-			if(enemyList[0] == null || (GameObject)enemyList[0] == null) {
-				enemyList.RemoveAt(0);
+			object enemy = enemyList[0];
+			enemyList.RemoveAt(0);
+			if(enemy == null || (GameObject)enemy == null) {
 				continue;
 			}
-			((GameObject)enemyList[0]).GetComponent<Enemy>().DoHitShield();
+			((GameObject)enemy).GetComponent<Enemy>().DoHitShield();
 		}
 	}
 	

@@ -72,6 +72,7 @@ public class GameManager : MonoBehaviour {
 				NGUITools.SetActive(timesUp, false);
 				EndGame();
 				isTimeUp = false;
+				timeUpTimer = 0;
 			}
 			
 		}

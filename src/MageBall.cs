@@ -37,6 +37,11 @@ public class MageBall : MonoBehaviour {
 				damage *= 1.2f;
 			}
 			EnemyControl.instance.AttackEnemy(damage);
+			// The witch's barrier cancels the hit: no coins, effect or sound.
+			if(EnemyControl.instance.isBossing && WitchBarrier.instance != null) {
+				Destroy(gameObject);
+				return;
+			}
 			CoinManager.instance.AddCoinWithAttack(chargeLevel, transform.position);
 			EffectManager.instance.CreateEffect(transform.position, EffectManager.EffectName.TowerHitEffect);
 			SoundManager.instance.PlaySound(SoundManager.SoundType.chargeHit);

@@ -98,12 +98,26 @@ namespace UnityEngine
 				if (b.onEnableDone && !b.gameObject.activeInHierarchy) { b.onEnableDone = false; Call(b, "OnDisable"); }
 		}
 
-		/// <summary>One frame: Starts, Updates, OnGUIs, then destroys, then a pending level load.</summary>
+		/// <summary>One frame: Starts, Updates, OnGUIs, Starts of objects made meanwhile, then destroys, then a pending level load.</summary>
 		public static void Frame()
 		{
 			Time.BeginFrame(frameTime);
 			Input.BeginFrame();
 			DestroyPending();
+			StartNew();
+			List<MonoBehaviour> live = Live();
+			foreach (MonoBehaviour b in live)
+				if (Runs(b) && b.started) Call(b, "Update");
+			foreach (MonoBehaviour b in live)
+				if (Runs(b) && b.started) Call(b, "OnGUI");
+			// Objects made during the frame start before its end, even if destroyed in it.
+			StartNew();
+			GUI.EndFrame();
+			EndOfFrame();
+		}
+
+		static List<MonoBehaviour> Live()
+		{
 			var live = new List<MonoBehaviour>();
 			foreach (GameObject go in SceneObjects())
 				foreach (Component c in go.components.ToArray())
@@ -111,14 +125,15 @@ namespace UnityEngine
 					var b = c as MonoBehaviour;
 					if (b != null) live.Add(b);
 				}
-			foreach (MonoBehaviour b in live)
-				if (Runs(b) && !b.started) { b.started = true; Call(b, "Start"); }
-			foreach (MonoBehaviour b in live)
-				if (Runs(b) && b.started) Call(b, "Update");
-			foreach (MonoBehaviour b in live)
-				if (Runs(b) && b.started) Call(b, "OnGUI");
-			GUI.EndFrame();
-			EndOfFrame();
+			return live;
+		}
+
+		static void StartNew()
+		{
+			List<MonoBehaviour> fresh;
+			while ((fresh = Live().FindAll(b => Runs(b) && !b.started)).Count > 0)
+				foreach (MonoBehaviour b in fresh)
+					if (Runs(b) && !b.started) { b.started = true; Call(b, "Start"); }
 		}
 
 		static bool Runs(MonoBehaviour b)

@@ -206,7 +206,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void TimeUpShowsTheBannerThenTheSaveMeOffer()
+	public void TimeUpShowsTheBannerThenTheSaveMeOfferEachTime()
 	{
 		Battle();
 		Calm();
@@ -218,6 +218,14 @@ public class BattleTests
 		Player.Run("wait 2.1");
 		Assert.False(Active("GUI/timesup"));
 		Assert.True(GameManager.instance.isGameEnd);
+		Assert.True(Active("GUI/savemegroup"));
+		Player.Run("click yesbutton");
+		Assert.False(GameManager.instance.isGameEnd);
+		Until(() => Active("GUI/timesup"), 185);
+		Player.Run("wait 1.9");
+		Assert.True(Active("GUI/timesup"));
+		Assert.False(Active("GUI/savemegroup"));
+		Player.Run("wait 0.2");
 		Assert.True(Active("GUI/savemegroup"));
 		Assert.Equal(0, Engine.errors);
 	}

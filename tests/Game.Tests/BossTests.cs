@@ -118,12 +118,14 @@ public class BossTests
 		Play(() => WitchBarrier.instance == null, false);
 		Play(() => WitchBarrier.instance != null, false);
 		float hp = BossHp;
+		int coins = Coins;
 		WizardControl.instance.UpgradeBallToMax();
 		Player.Run("wait 0.1");
 		Player.Run("hold mageball");
 		Player.Run("release");
 		Player.Run("wait 1");
 		Assert.Equal(hp, BossHp);
+		Assert.Equal(coins, Coins);
 		Assert.InRange(Defeat(), 999, 1040);
 		Play(() => !Changing, false);
 		Assert.Equal(2, GameManager.round);

@@ -16,6 +16,12 @@ public class EngineTests
 		void Update() { log += "U"; }
 	}
 
+	class Spawner : MonoBehaviour
+	{
+		public GameObject prefab;
+		void Update() { if (prefab != null) Object.Destroy(Object.Instantiate(prefab)); prefab = null; }
+	}
+
 	[Fact]
 	public void StartLoadsTheMenuAfterABriefWait()
 	{
@@ -47,6 +53,19 @@ public class EngineTests
 		Assert.Same(clone, clone.GetComponent<Probe>().self);
 		Engine.Frame();
 		Assert.Equal("ASU", Probe.log);
+	}
+
+	[Fact]
+	public void AnObjectMadeInAnUpdateStartsInThatFrameEvenWhenDestroyedInIt()
+	{
+		Player.Start(0, null);
+		GameObject prefab = Scenes.Prefab("Prefab/probe", null, typeof(Probe));
+		new GameObject("spawner").AddComponent<Spawner>().prefab = prefab;
+		Probe.log = "";
+		Engine.Frame();
+		Assert.Equal("AS", Probe.log);
+		Engine.Frame();
+		Assert.Equal("AS", Probe.log);
 	}
 
 	[Fact]

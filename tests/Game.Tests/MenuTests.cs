@@ -9,12 +9,6 @@ using Xunit;
 
 public class MenuTests
 {
-	class ClickProbe : MonoBehaviour
-	{
-		public static object got;
-		void click(object data) { got = data; }
-	}
-
 	int started, cancelled;
 	bool processingSeen = true;
 
@@ -333,10 +327,13 @@ public class MenuTests
 	public void TheClickMeButtonDispatchesClickWithHello()
 	{
 		Menu();
-		ClickProbe.got = null;
-		Player.FindUI("ClickMe").AddComponent<ClickProbe>();
-		Click("ClickMe");
-		Assert.Equal("hello", ClickProbe.got);
+		var log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try { Click("ClickMe"); }
+		finally { Console.SetOut(console); }
+		Assert.Equal("click hello\n", log.ToString());
+		Assert.Equal("no button FixBarCoinWallet\n", Player.Run("click FixBarCoinWallet"));
 		Assert.Equal(0, Engine.errors);
 	}
 

@@ -177,6 +177,27 @@ public class SkillTests
 	}
 
 	[Fact]
+	public void AGolemShotSpawnedAsTheFieldExplodesLeavesLaterExplosionsWorking()
+	{
+		BattleTests.Battle("vast_level=1");
+		Use(Skills.vastExplosion);
+		var blast = Object.FindObjectOfType<SkillVastExplosion>();
+		while (BattleTests.Get<float>(blast, "dropTimer") < 0.3f || BattleTests.Get<float>(blast, "explosionTimer") + Time.deltaTime < 1f) Engine.Frame();
+		// The wave's next entry, a golem head, comes in the frame the explosion clears the field.
+		BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+		typeof(EnemyManager).GetField("currentSpawn", own).SetValue(EnemyManager.instance, new[] { EnemyWave.SpawnType.Xm });
+		typeof(EnemyManager).GetField("currentIndex", own).SetValue(EnemyManager.instance, 0);
+		typeof(EnemyManager).GetField("smallTimer", own).SetValue(EnemyManager.instance, 100f);
+		Engine.Frame();
+		Assert.True(Object.FindObjectOfType<EnemyHead>() == null);
+		Assert.True(Object.FindObjectOfType<EnemyBody>() != null);
+		EnemyControl.instance.AttackEnemy(100f);
+		Player.Run("wait 10");
+		Assert.False(GameManager.instance.isChangingEnemy);
+		Assert.Equal(0, Engine.errors);
+	}
+
+	[Fact]
 	public void FreeDamageHitsTheTower()
 	{
 		Battle("freedamage_level", 1);
