@@ -84,7 +84,9 @@ public class CoinPlus : MonoBehaviour {
 		// The digit sheet is 6x2 with index 0 for "1" through index 9 for "0", so 0 is remapped to
 		// 10 before subtracting 1.
 		if(hun == 0 && ten == 0) {
-			// A value of 0 gives index -1 here.
+			if(dig == 0) {
+				dig = 10;
+			}
 			SpriteAnimator.AnimateToIndex(coin1.renderer, 6, 2, dig - 1);
 			coin2.SetActive(false);
 			coin3.SetActive(false);

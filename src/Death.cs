@@ -155,7 +155,7 @@ public class Death : MonoBehaviour {
 
 		// One block input also tries the low wave, so both can be blocked at once.
 		if (DeathLow.instance != null) {
-			result = result || DeathLow.instance.Block();
+			result = DeathLow.instance.Block() || result;
 		}
 
 		return result;

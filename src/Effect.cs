@@ -32,13 +32,17 @@ public class Effect : MonoBehaviour {
 		timer += Time.deltaTime * (SkillManager.instance.isUsingSkill(SkillManager.Skills.time) ? SkillSlow.NewTimeScale : 1.0f);
 		if (timer > frameCount*interval)
 		{
-			// Looping effects wrap to frame 0; one-shot effects are destroyed but still draw this
+			// Looping effects wrap to frame 0; one-shot effects are destroyed and keep their last
 			// frame.
 			if (isContinuous)
 			{
 				timer = 0f;	
 			}
-			else Destroy(gameObject);
+			else
+			{
+				Destroy(gameObject);
+				return;
+			}
 		}
 		
 		int frame = (int)(timer/interval);

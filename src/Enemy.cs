@@ -204,6 +204,7 @@ using UnityEngine;
 				if (Vector2.Distance(enemyPos, SkillShield.position) <= SkillShield.radius)
 				{
 					DoHitShield();
+					return;
 				}
 			}
 			//check lightning

@@ -154,7 +154,7 @@ public class EnemyControl : MonoBehaviour
 
 		// Heart pops in when played and disables itself once the forward tween ends; resetOnPlay
 		// restarts it on each reward.
-		heartPlayTween = new UIPlayTween();
+		heartPlayTween = gameObject.AddComponent<UIPlayTween>();
 		heartPlayTween.tweenTarget = Heart;
 		heartPlayTween.disableWhenFinished = AnimationOrTween.DisableCondition.DisableAfterForward;
 		heartPlayTween.ifDisabledOnPlay = AnimationOrTween.EnableCondition.EnableThenPlay;
@@ -528,11 +528,10 @@ public class EnemyControl : MonoBehaviour
 		}
 		else
 		{
+			// Marks that a fire animation is running, so IdleBoss leaves the boss's fire frames.
+			bossFiring = true;
 			if (!isBossing)
 			{
-				// Here bossFiring just marks that a fire animation is running; it is set only for
-				// towers.
-				bossFiring = true;
 				ChangeGunPic(num, gunPosition);
 			}
 			else
@@ -559,7 +558,8 @@ public class EnemyControl : MonoBehaviour
 			return;
 		}
 		
-		// Captured before damage so rewards are only given on the hit that first brings hp to 0.
+		// Captured before damage so the defeat and its rewards come only on the hit that first
+		// brings hp to 0.
 		bool hpZero = hp <= 0;
 
 		// An active WitchBarrier during a boss cancels the hit entirely, including sound and
@@ -586,15 +586,16 @@ public class EnemyControl : MonoBehaviour
 
 		if (hp <= 0)
 		{
-			ScoreManager.instance.DestroyEnemy();
 			hp = 0;
-			GameManager.instance.EnemyDefeat();
-			EnemyManager.instance.DestroyExplosion();
-
-			SoundManager.instance.PlaySound(SoundManager.SoundType.towerDie);
 
 			if (!hpZero)
 			{
+				ScoreManager.instance.DestroyEnemy();
+				GameManager.instance.EnemyDefeat();
+				EnemyManager.instance.DestroyExplosion();
+
+				SoundManager.instance.PlaySound(SoundManager.SoundType.towerDie);
+
 				if (!isBossing)
 				{
 					MissionManager.instance.DefeatEnemy();

@@ -19,13 +19,10 @@ public class TutorialHand : MonoBehaviour {
 		transform.position = Vector3.Lerp (start, end, moveTimer / speedTime);
 
 		if (moveTimer < speedTime/10f) {
-			// The fade-in spans speedTime/5 but stops after speedTime/10, so it only reaches half
-			// opacity before jumping to white.
-			renderer.material.color = Color.Lerp (clear, Color.white, moveTimer / (speedTime / 5f));
+			renderer.material.color = Color.Lerp (clear, Color.white, moveTimer / (speedTime / 10f));
 		} else if (moveTimer > speedTime * 9f / 10f) {
-			// The fade-out starts at 0.9 * speedTime at half strength and reaches clear at
-			// speedTime.
-			renderer.material.color = Color.Lerp(Color.white,clear,(moveTimer-speedTime*0.8f)/(speedTime/5f));
+			// The fade-out starts at 0.9 * speedTime and reaches clear at speedTime.
+			renderer.material.color = Color.Lerp(Color.white,clear,(moveTimer-speedTime*0.9f)/(speedTime/10f));
 		} else{
 			renderer.material.color = Color.white;
 		}

@@ -25,14 +25,17 @@ public class TutorialShakeScreen : MonoBehaviour
 			// stays within ±0.2 and does not drift.
 			transform.position = startPosition + new Vector3(Random.Range(-0.2f,0.2f),Random.Range(-0.2f,0.2f));
 			timer += Time.deltaTime;
-			// The position is left at its last random offset, and timer is never reset, so a
-			// second call stops on the first frame.
-			if(timer > shakeTime) isShake = false;
+			if(timer > shakeTime)
+			{
+				isShake = false;
+				transform.position = startPosition;
+			}
 		}
 	}
 	
 	public void ShakeScreen()
 	{
 		isShake = true;
+		timer = 0.0f;
 	}
 }

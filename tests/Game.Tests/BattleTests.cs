@@ -169,6 +169,9 @@ public class BattleTests
 		Assert.True(GameManager.instance.isChangingEnemy);
 		Assert.Equal(66, ScoreManager.instance.GetScore());
 		Assert.Equal("1", Player.FindUI("GUI/towercounter").GetComponent<UILabel>().text);
+		FillBall();
+		Throw();
+		Assert.Equal(71, ScoreManager.instance.GetScore());
 		Player.Run("wait 8");
 		Assert.False(GameManager.instance.isChangingEnemy);
 		Assert.Equal(4, Get<int>(EnemyControl.instance, "myNum"));

@@ -179,6 +179,15 @@ public class BossTests
 		Player.Run("wait 0.5");
 		Assert.Equal(hp - 2, BattleTests.HeroHp);
 		Assert.Equal(1, BattleTests.Combo);
+
+		EnemyManager.instance.DoSpawn(EnemyWave.SpawnType.Fw);
+		Player.Run("wait 0.4");
+		Death.instance.DoSlash();
+		Player.Run("wait 0.75");
+		Player.Run("key D");
+		Player.Run("wait 1");
+		Assert.Equal(hp - 2, BattleTests.HeroHp);
+		Assert.Equal(3, BattleTests.Combo);
 		Assert.Equal(0, Engine.errors);
 	}
 

@@ -46,7 +46,9 @@ public class TutorialTests
 		Play("tap t;wait 5.25;swipe up;wait 0.2;hold mageball;release;wait 1");
 		Assert.Equal(9, Step);
 		Assert.Equal(towerHp, Bar("hpenemy"));
-		Play("tap t;wait 5.2;tap t;tap t;wait 2.1");
+		Play("tap t;wait 5.2");
+		Assert.Equal(new Vector3(0, 0, -101), GameObject.Find("Main Camera").transform.position);
+		Play("tap t;tap t;wait 2.1");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Equal(0, Engine.errors);
 	}
