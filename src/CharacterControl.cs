@@ -326,21 +326,21 @@ public class CharacterControl : MonoBehaviour {
 		animationTimer += Time.deltaTime;
 
 		int[,] animationSet = GetAnimationIndexList();
-		int i = animationSet.GetLength(0);
+		int frameCount = animationSet.GetLength(0);
 		// At the end of a sequence the dead state holds its last frame, and any other non-idle
 		// state returns to idle.
-		if(animationTimer >= i * interval) {
+		if(animationTimer >= frameCount * interval) {
 			if(myState != CharacterState.dead) {
 				animationTimer = 0;
 			}
 			else {
-				animationTimer = (i - 1) * interval;
+				animationTimer = (frameCount - 1) * interval;
 			}
 
 			if(myState != CharacterState.idle && myState != CharacterState.dead) { // If the change state is called
 				myState = CharacterState.idle;
 				animationSet = GetAnimationIndexList();
-				i = animationSet.GetLength(0);
+				frameCount = animationSet.GetLength(0);
 			}
 		}
 		// Frame 1 of an attack shows the slash effect, picking one of three thirds of its texture

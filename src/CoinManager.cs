@@ -70,10 +70,10 @@ public class CoinManager : MonoBehaviour {
 	public void AddCoinWithAttack(int chargeLevel, Vector3 position) {
 		int coin = 0;
 		
-		int time = EnemyControl.instance.getCurrentBackgroundTime();
+		int backgroundTime = EnemyControl.instance.getCurrentBackgroundTime();
 		// The third background or any round after the first uses the highest table; unlisted
 		// charge levels give 0 coins.
-		if(time == 3 || GameManager.round > 1) {
+		if(backgroundTime == 3 || GameManager.round > 1) {
 			switch(chargeLevel) {
 			case 1:
 				coin = 3;
@@ -92,7 +92,7 @@ public class CoinManager : MonoBehaviour {
 				break;
 			}
 		}
-		else if(time == 1) {
+		else if(backgroundTime == 1) {
 			switch(chargeLevel) {
 			case 1:
 				coin = 1;
@@ -111,7 +111,7 @@ public class CoinManager : MonoBehaviour {
 				break;
 			}
 		}
-		else if(time == 2) {
+		else if(backgroundTime == 2) {
 			switch(chargeLevel) {
 			case 1:
 				coin = 2;
@@ -159,7 +159,7 @@ public class CoinManager : MonoBehaviour {
 	}
 
 	public static void UpdateCoinFixBar() {
-		string text = "" + PlayerPrefs.GetInt(COIN_KEY);
+		string coinText = "" + PlayerPrefs.GetInt(COIN_KEY);
 		GameObject goText = GameObject.Find("FixBarCoinWallet");
 		if(goText == null) {
 			Debug.LogError("Can't Find Fix Bar Coin");
@@ -168,16 +168,16 @@ public class CoinManager : MonoBehaviour {
 		string temp = "";
 		int count = 0;
 		// Inserts a comma every three digits from the right, e.g. 1234567 becomes 1,234,567.
-		for(int i = text.Length - 1; i >= 0; i--) {
+		for(int i = coinText.Length - 1; i >= 0; i--) {
 			count++;
 			if(count > 3) {
 				temp = "," + temp;
 				count = 1;
 			}
-			temp = text[i] + temp;
+			temp = coinText[i] + temp;
 		}
-		text = temp;
-		goText.GetComponent<UILabel>().text = "" + text;
+		coinText = temp;
+		goText.GetComponent<UILabel>().text = "" + coinText;
 	}
 
 	public static int GetAllCoin() {

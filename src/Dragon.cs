@@ -67,8 +67,8 @@ public class Dragon : MonoBehaviour {
 				
 				transform.position = Vector3.Lerp(startDash,endDash,timer / dashTimeSpeed);
 				// Hit time for x = -2: 22 * 1.5 / 40 = 0.825 s into the dash.
-				float hitPos = Mathf.Abs(startDash.x + 2) * dashTimeSpeed / Mathf.Abs(endDash.x - startDash.x);
-				if(!hasAttack && timer > hitPos){
+				float hitTime = Mathf.Abs(startDash.x + 2) * dashTimeSpeed / Mathf.Abs(endDash.x - startDash.x);
+				if(!hasAttack && timer > hitTime){
 					hasAttack = true;
 					CharacterControl.instance.Hit(tackleAtk);
 				}
@@ -126,8 +126,8 @@ public class Dragon : MonoBehaviour {
 
 		// Block opens at x = 1.8: 18.2 * 1.5 / 40 = 0.6825 s, before the 0.825 s hit, so a block
 		// there stops the hit.
-		float hitPos = Mathf.Abs(startDash.x - 1.8f) * dashTimeSpeed / Mathf.Abs(endDash.x - startDash.x);
-		if (state == State.dash && timer > hitPos && !hasAttack) {
+		float blockOpenTime = Mathf.Abs(startDash.x - 1.8f) * dashTimeSpeed / Mathf.Abs(endDash.x - startDash.x);
+		if (state == State.dash && timer > blockOpenTime && !hasAttack) {
 			hasAttack = true;
 			SoundManager.instance.PlaySound (SoundManager.SoundType.bulletHit);
 			ComboManager.instance.AddCombo ();

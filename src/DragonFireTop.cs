@@ -12,10 +12,10 @@ public class DragonFireTop : EnemyProjectile {
 	{
 		// The timer advances before the move, so the first frame is already ahead of the start.
 		timer += Time.deltaTime * ((SkillManager.instance.isUsingSkill (SkillManager.Skills.time) || SkillManager.instance.isUsingSkill (SkillManager.Skills.vastExplosion))?SkillSlow.NewTimeScale:1f);
-		float val = Projectile.MoveAlong(gameObject,startPosition, endPosition, timer, timeSpeed);
+		float angle = Projectile.MoveAlong(gameObject,startPosition, endPosition, timer, timeSpeed);
 		Quaternion quat = Quaternion.identity;
 		// MoveAlong's return value is used as the z rotation in degrees.
-		quat.eulerAngles = new Vector3 (0, 0, val);
+		quat.eulerAngles = new Vector3 (0, 0, angle);
 		transform.rotation = quat;
 	}
 

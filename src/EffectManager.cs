@@ -51,7 +51,7 @@ public class EffectManager : MonoBehaviour {
 				break;
 			case EffectName.TowerHitSmoke:
 				// Tower hit smoke keeps its prefab position; the passed position is ignored.
-				GameObject tSmoke = (GameObject)GameObject.Instantiate(towerHitSmoke);
+				GameObject.Instantiate(towerHitSmoke);
 				break;
 			case EffectName.TowerHitEffect:
 				GameObject tHit = (GameObject)GameObject.Instantiate(towerHitEffect);

@@ -36,10 +36,10 @@ public class EnemyArrow : EnemyProjectile {
 	protected override void DoMove()
 	{
 		timer += Time.deltaTime * (SkillManager.instance.isUsingSkill(SkillManager.Skills.time) || SkillManager.instance.isUsingSkill(SkillManager.Skills.vastExplosion) ? SkillSlow.NewTimeScale : 1.0f);
-		float move = Projectile.MoveAlong(gameObject, startPosition, endPosition, timer, timeSpeed);
+		float angle = Projectile.MoveAlong(gameObject, startPosition, endPosition, timer, timeSpeed);
 		Quaternion q = Quaternion.identity;
 		// Pitches the arrow by the angle MoveAlong returns.
-		q.eulerAngles = new Vector3(-move, 90, 270);
+		q.eulerAngles = new Vector3(-angle, 90, 270);
 		transform.rotation = q;
 	}
 	protected override void DoReachTarget()

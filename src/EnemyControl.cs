@@ -130,22 +130,22 @@ public class EnemyControl : MonoBehaviour
 		else
 		{
 			int boss = BossManager.instance.currentBoss;
-			if (boss == 1)
+			if (boss == (int)Boss.BossType.fire)
 			{
 				transform.position = positionBoss1;
 				transform.localScale = scaleBoss1;
 			}
-			if (boss == 2)
+			if (boss == (int)Boss.BossType.death)
 			{
 				transform.position = positionBoss2;
 				transform.localScale = scaleBoss2;
 			}
-			if (boss == 3)
+			if (boss == (int)Boss.BossType.dragon)
 			{
 				transform.position = positionBoss3;
 				transform.localScale = scaleBoss3;
 			}
-			if (boss == 4)
+			if (boss == (int)Boss.BossType.witch)
 			{
 				transform.position = positionBoss4;
 				transform.localScale = scaleBoss4;
@@ -361,17 +361,17 @@ public class EnemyControl : MonoBehaviour
 		else
 		{
 			int boss = BossManager.instance.currentBoss;
-			if (boss == 1)
+			if (boss == (int)Boss.BossType.fire)
 			{
 				renderer.material.mainTexture = robot;
 				AnimateBossTo(0, 0);
 			}
-			else if (boss == 2)
+			else if (boss == (int)Boss.BossType.death)
 			{
 				renderer.material.mainTexture = death;
 				AnimateBossTo(0, 0);
 			}
-			else if (boss == 3)
+			else if (boss == (int)Boss.BossType.dragon)
 			{
 				renderer.material.mainTexture = dragon;
 				// Names are swapped: offsetBoss is passed as the scale and scaleBoss as the
@@ -381,7 +381,7 @@ public class EnemyControl : MonoBehaviour
 				renderer.material.SetTextureOffset("_MainTex", scaleBoss);
 				renderer.material.SetTextureScale("_MainTex", offsetBoss);
 			}
-			else if (boss == 4)
+			else if (boss == (int)Boss.BossType.witch)
 			{
 				renderer.material.mainTexture = witch;
 				AnimateBossTo(0, 0);
@@ -503,10 +503,10 @@ public class EnemyControl : MonoBehaviour
 			timer = downTimer;
 		}
 		// Frame number starts at 1; rounding shows frame 2 from half an interval on.
-		int num = Mathf.RoundToInt(timer / gunInterval) + 1;
+		int frame = Mathf.RoundToInt(timer / gunInterval) + 1;
 
 		// Ends after frame 4, or after frame 3 for boss 3, whose head animation is shorter.
-		if (num > 4 || isBossing && BossManager.instance.currentBoss == 3 && num > 3)
+		if (frame > 4 || isBossing && BossManager.instance.currentBoss == (int)Boss.BossType.dragon && frame > 3)
 		{
 			ChangeGunPic(1, gunPosition);
 			if (gunPosition == 1)
@@ -532,11 +532,11 @@ public class EnemyControl : MonoBehaviour
 			bossFiring = true;
 			if (!isBossing)
 			{
-				ChangeGunPic(num, gunPosition);
+				ChangeGunPic(frame, gunPosition);
 			}
 			else
 			{
-				AnimateBoss(num, gunPosition);
+				AnimateBoss(frame, gunPosition);
 			}
 
 			return false;
@@ -616,19 +616,19 @@ public class EnemyControl : MonoBehaviour
 					}
 					
 					int coins = 99;
-					if (BossManager.instance.currentBoss == 1)
+					if (BossManager.instance.currentBoss == (int)Boss.BossType.fire)
 					{
 						coins = 300;
 					}
-					if (BossManager.instance.currentBoss == 2)
+					if (BossManager.instance.currentBoss == (int)Boss.BossType.death)
 					{
 						coins = 500;
 					}
-					if (BossManager.instance.currentBoss == 3)
+					if (BossManager.instance.currentBoss == (int)Boss.BossType.dragon)
 					{
 						coins = 700;
 					}
-					if (BossManager.instance.currentBoss == 4)
+					if (BossManager.instance.currentBoss == (int)Boss.BossType.witch)
 					{
 						coins = 999;
 					}
@@ -694,7 +694,7 @@ public class EnemyControl : MonoBehaviour
 		else if (myNum > 13)
 		{
 			// After number 13, boss 3 creates a boss again instead of returning to towers.
-			if (BossManager.instance.currentBoss == 3)
+			if (BossManager.instance.currentBoss == (int)Boss.BossType.dragon)
 			{
 				bossFiring = false;
 				BossManager.instance.CreateBoss();
@@ -712,16 +712,16 @@ public class EnemyControl : MonoBehaviour
 				transform.Find("gundown").gameObject.SetActive(true);
 				switch (BossManager.instance.currentBoss)
 				{
-				case 1:
+				case (int)Boss.BossType.fire:
 					BackgroundNum = 2;
 					break;
-				case 2:
+				case (int)Boss.BossType.death:
 					BackgroundNum = 3;
 					break;
-				case 3:
+				case (int)Boss.BossType.dragon:
 					BackgroundNum = 3;
 					break;
-				case 4:
+				case (int)Boss.BossType.witch:
 					GameManager.round++;
 					BackgroundNum = 1;
 					break;
@@ -762,13 +762,13 @@ public class EnemyControl : MonoBehaviour
 		else
 		{
 			int boss = BossManager.instance.currentBoss;
-			if (boss == 1)
+			if (boss == (int)Boss.BossType.fire)
 			{
 				transform.position = positionBoss1;
 				transform.localScale = scaleBoss1;
 				ChangeTowerPic(myNum);
 			}
-			if (boss == 2)
+			if (boss == (int)Boss.BossType.death)
 			{
 				transform.position = positionBoss2;
 				transform.localScale = scaleBoss2;
@@ -776,14 +776,14 @@ public class EnemyControl : MonoBehaviour
 				DeathTower.SetActive(true);
 
 			}
-			if (boss == 3)
+			if (boss == (int)Boss.BossType.dragon)
 			{
 				transform.position = positionBoss3;
 				transform.localScale = scaleBoss3;
 				ChangeTowerPic(myNum);
 				DragonHead.SetActive(true);
 			}
-			if (boss == 4)
+			if (boss == (int)Boss.BossType.witch)
 			{
 				transform.position = positionBoss4;
 				transform.localScale = scaleBoss4;
@@ -851,7 +851,7 @@ public class EnemyControl : MonoBehaviour
 	{
 		int boss = BossManager.instance.currentBoss;
 
-		if (boss == 1)
+		if (boss == (int)Boss.BossType.fire)
 		{
 
 			// Boss 1 sheet is 8x4. Up and down fire frames start at column 4, mid starts at column
@@ -885,7 +885,7 @@ public class EnemyControl : MonoBehaviour
 
 			AnimateBossTo(uIndex, vIndex);
 		}
-		else if (boss == 2)
+		else if (boss == (int)Boss.BossType.death)
 		{
 			// Boss 2 sheet is 10x7. Row matches the gun, with row 5 for the listed spawn types.
 			// Blinking moves right five columns.
@@ -913,7 +913,7 @@ public class EnemyControl : MonoBehaviour
 
 			AnimateBossTo(uIndex, vIndex);
 		}
-		else if (boss == 3)
+		else if (boss == (int)Boss.BossType.dragon)
 		{
 			bool isToBlink = false;
 
@@ -938,7 +938,7 @@ public class EnemyControl : MonoBehaviour
 				dragonHeadDown.GetComponent<DragonHead>().Fire(index);
 			}
 		}
-		else if (boss == 4)
+		else if (boss == (int)Boss.BossType.witch)
 		{
 			Debug.LogError("Wrong Witch Animation");
 		}
@@ -964,27 +964,27 @@ public class EnemyControl : MonoBehaviour
 		float BossUTileX = 0;
 		float BossVTileY = 0;
 
-		if (boss == 1)
+		if (boss == (int)Boss.BossType.fire)
 		{
 			BossUTileX = 8f;
 			BossVTileY = 4f;
 		}
-		else if (boss == 2)
+		else if (boss == (int)Boss.BossType.death)
 		{
 			BossUTileX = 10f;
 			BossVTileY = 7f;
 		}
-		else if (boss == 4)
+		else if (boss == (int)Boss.BossType.witch)
 		{
 			BossUTileX = 6f;
 			BossVTileY = 4f;
 		}
 
-		Vector2 scaleBoss1 = new Vector2(1f / BossUTileX, 1f / BossVTileY);
+		Vector2 tileScale = new Vector2(1f / BossUTileX, 1f / BossVTileY);
 		// Rows count from the top: example boss 1 with v 1 gives offset y = 1 - 0.25 - 0.25 = 0.5.
-		Vector2 offsetBoss1 = new Vector2(uIndex * scaleBoss1.x, 1f - scaleBoss1.y - vIndex * scaleBoss1.y);
-		renderer.material.SetTextureOffset("_MainTex", offsetBoss1);
-		renderer.material.SetTextureScale("_MainTex", scaleBoss1);
+		Vector2 tileOffset = new Vector2(uIndex * tileScale.x, 1f - tileScale.y - vIndex * tileScale.y);
+		renderer.material.SetTextureOffset("_MainTex", tileOffset);
+		renderer.material.SetTextureScale("_MainTex", tileScale);
 	}
 
 	private void IdleBoss()
@@ -997,7 +997,7 @@ public class EnemyControl : MonoBehaviour
 		int boss = BossManager.instance.currentBoss;
 		if (!bossFiring)
 		{
-			if (boss == 1)
+			if (boss == (int)Boss.BossType.fire)
 			{
 				uIndex = Mathf.FloorToInt(bossIdleTimer / bossTimeInterval);
 				bossIdleTimer += Time.deltaTime * (SkillManager.instance.isUsingSkill(SkillManager.Skills.time)
@@ -1007,7 +1007,7 @@ public class EnemyControl : MonoBehaviour
 					bossIdleTimer = 0;
 				}
 			}
-			else if (boss == 2)
+			else if (boss == (int)Boss.BossType.death)
 			{
 				uIndex = Mathf.FloorToInt(bossIdleTimer / bossTimeInterval);
 				bossIdleTimer += Time.deltaTime * (SkillManager.instance.isUsingSkill(SkillManager.Skills.time)
@@ -1017,7 +1017,7 @@ public class EnemyControl : MonoBehaviour
 					bossIdleTimer = 0;
 				}
 			}
-			else if (boss == 3)
+			else if (boss == (int)Boss.BossType.dragon)
 			{
 				uIndex = Mathf.FloorToInt(bossIdleTimer / bossTimeInterval);
 				bossIdleTimer += Time.deltaTime * (SkillManager.instance.isUsingSkill(SkillManager.Skills.time)
@@ -1027,7 +1027,7 @@ public class EnemyControl : MonoBehaviour
 					bossIdleTimer = 0;
 				}
 			}
-			else if (boss == 4)
+			else if (boss == (int)Boss.BossType.witch)
 			{
 				idleDivision = 6;
 				uIndex = Mathf.FloorToInt(bossIdleTimer / bossTimeInterval);
@@ -1061,21 +1061,21 @@ public class EnemyControl : MonoBehaviour
 
 		if (!bossFiring)
 		{
-			if (boss == 1)
+			if (boss == (int)Boss.BossType.fire)
 			{
 				AnimateBossTo(uIndex, vIndex);
 			}
-			else if (boss == 2)
+			else if (boss == (int)Boss.BossType.death)
 			{
 				AnimateBossTo(uIndex, vIndex);
 			}
-			else if (boss == 3)
+			else if (boss == (int)Boss.BossType.dragon)
 			{
 				dragonHeadUp.GetComponent<DragonHead>().ToBlink(blinkState);
 				dragonHeadMid.GetComponent<DragonHead>().ToBlink(blinkState);
 				dragonHeadDown.GetComponent<DragonHead>().ToBlink(blinkState);
 			}
-			else if (boss == 4)
+			else if (boss == (int)Boss.BossType.witch)
 			{
 				AnimateBossTo(uIndex, vIndex);
 			}

@@ -156,7 +156,7 @@ public class EnemyManager : MonoBehaviour {
 				GameObject monster = DoSpawn(currentSpawn[currentIndex]);
 				
 				// in case boss is on screen
-				if(EnemyControl.instance.isBossing && BossManager.instance.currentBoss == 1) {
+				if(EnemyControl.instance.isBossing && BossManager.instance.currentBoss == (int)Boss.BossType.fire) {
 					// With boss 1 on screen each entry spawns twice, one enemy sent to each side
 					// of the boss; boss-attack entries return null, so this pair must be enemy
 					// types.

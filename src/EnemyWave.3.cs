@@ -13,9 +13,9 @@ public partial class EnemyWave : MonoBehaviour
 		// needs a live EnemyControl.
 		if (EnemyControl.instance.getCurrentBackgroundTime() == 2 || EnemyControl.instance.getCurrentBackgroundTime() == 3 || GameManager.round > 1)
 		{
-			return EnemyWave.SmallTime * 0.8f;
+			return SmallTime * 0.8f;
 		}
-		return EnemyWave.SmallTime;
+		return SmallTime;
 	}
 
 	/// <summary>
@@ -25,41 +25,37 @@ public partial class EnemyWave : MonoBehaviour
 	{
 		if (EnemyControl.instance.getCurrentBackgroundTime() == 2 || EnemyControl.instance.getCurrentBackgroundTime() == 3 || GameManager.round > 1)
 		{
-			return EnemyWave.BigTime * 0.8f;
+			return BigTime * 0.8f;
 		}
-		return EnemyWave.BigTime;
+		return BigTime;
 	}
 
-	public static EnemyWave.SpawnType[] GetNext(int towerNum, int healthNum)
+	public static SpawnType[] GetNext(int towerNum, int healthNum)
 	{
-		// Only builds a local string that nothing reads afterwards; it does not affect which waves
-		// are returned.
-		string text = string.Empty + EnemyWave.currentWavePack;
 		// A new pack is drawn only when the tower or health argument changes, so repeated calls
 		// with the same pair step through one pack in order instead of re-rolling every call.
-		if (towerNum != EnemyWave.currentTower || healthNum != EnemyWave.currentHealth)
+		if (towerNum != currentTower || healthNum != currentHealth)
 		{
-			EnemyWave.currentTower = towerNum;
-			EnemyWave.currentHealth = healthNum;
+			currentTower = towerNum;
+			currentHealth = healthNum;
 			// Random.Range with int arguments excludes the upper bound, so this yields 1, 2 or 3,
-			// matching the three pack cases below; the float cast and FloorToInt leave the value
-			// unchanged.
-			EnemyWave.currentWavePack = Mathf.FloorToInt((float)UnityEngine.Random.Range(1, 4));
-			text += EnemyWave.currentWavePack;
+			// matching the three pack cases below; the float conversion and FloorToInt leave the
+			// value unchanged.
+			currentWavePack = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
 			// Restarting at zero ties the index to the freshly chosen pack; keeping the old index
 			// would skip the first entries of the new pack.
-			EnemyWave.currentIndex = 0;
+			currentIndex = 0;
 		}
 		// Starts empty so any tower, health, pack or boss value with no matching case falls
 		// through with Length 0 and goes to the re-roll at the bottom.
-		EnemyWave.SpawnType[][] array = new EnemyWave.SpawnType[0][];
+		SpawnType[][] waves = new SpawnType[0][];
 		// Round 0 is treated as round 1, so the first-round tables are used before the round
 		// counter has advanced.
-		int num = (GameManager.round != 0) ? GameManager.round : 1;
+		int round = (GameManager.round != 0) ? GameManager.round : 1;
 		// Background time defaults to 1 when EnemyControl has no instance or reports 0. Only round
 		// 1 with time 1 or 2 selects the plain or Twilight tables; every other round or time,
 		// including 3, falls to the Darknight tables.
-		int num2 = (!(EnemyControl.instance != null)) ? 1 : ((EnemyControl.instance.getCurrentBackgroundTime() != 0) ? EnemyControl.instance.getCurrentBackgroundTime() : 1);
+		int backgroundTime = (EnemyControl.instance == null) ? 1 : ((EnemyControl.instance.getCurrentBackgroundTime() != 0) ? EnemyControl.instance.getCurrentBackgroundTime() : 1);
 		// Each tower branch picks by health (1 or 2), then by pack (1 to 3), then by round and
 		// time of day. Health values other than 1 and 2 match nothing and leave the array empty.
 		switch (towerNum)
@@ -68,95 +64,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_1_1;
+						waves = Tower1_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_1_1_Twilight;
+						waves = Tower1_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_1_1_Darknight;
+						waves = Tower1_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_1_2;
+						waves = Tower1_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_1_2_Twilight;
+						waves = Tower1_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_1_2_Darknight;
+						waves = Tower1_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_1_3;
+						waves = Tower1_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_1_3_Twilight;
+						waves = Tower1_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_1_3_Darknight;
+						waves = Tower1_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_2_1;
+						waves = Tower1_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_2_1_Twilight;
+						waves = Tower1_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_2_1_Darknight;
+						waves = Tower1_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_2_2;
+						waves = Tower1_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_2_2_Twilight;
+						waves = Tower1_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_2_2_Darknight;
+						waves = Tower1_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower1_2_3;
+						waves = Tower1_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower1_2_3_Twilight;
+						waves = Tower1_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower1_2_3_Darknight;
+						waves = Tower1_2_3_Darknight;
 					}
 					break;
 				}
@@ -167,95 +163,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_1_1;
+						waves = Tower2_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_1_1_Twilight;
+						waves = Tower2_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_1_1_Darknight;
+						waves = Tower2_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_1_2;
+						waves = Tower2_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_1_2_Twilight;
+						waves = Tower2_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_1_2_Darknight;
+						waves = Tower2_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_1_3;
+						waves = Tower2_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_1_3_Twilight;
+						waves = Tower2_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_1_3_Darknight;
+						waves = Tower2_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_2_1;
+						waves = Tower2_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_2_1_Twilight;
+						waves = Tower2_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_2_1_Darknight;
+						waves = Tower2_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_2_2;
+						waves = Tower2_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_2_2_Twilight;
+						waves = Tower2_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_2_2_Darknight;
+						waves = Tower2_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower2_2_3;
+						waves = Tower2_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower2_2_3_Twilight;
+						waves = Tower2_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower2_2_3_Darknight;
+						waves = Tower2_2_3_Darknight;
 					}
 					break;
 				}
@@ -268,30 +264,30 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower3_1_1_Darknight;
+					waves = Tower3_1_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower3_1_2_Darknight;
+					waves = Tower3_1_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower3_1_3_Darknight;
+					waves = Tower3_1_3_Darknight;
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower3_2_1_Darknight;
+					waves = Tower3_2_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower3_2_2_Darknight;
+					waves = Tower3_2_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower3_2_3_Darknight;
+					waves = Tower3_2_3_Darknight;
 					break;
 				}
 				break;
@@ -301,95 +297,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_1_1;
+						waves = Tower4_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_1_1_Twilight;
+						waves = Tower4_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_1_1_Darknight;
+						waves = Tower4_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_1_2;
+						waves = Tower4_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_1_2_Twilight;
+						waves = Tower4_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_1_2_Darknight;
+						waves = Tower4_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_1_3;
+						waves = Tower4_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_1_3_Twilight;
+						waves = Tower4_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_1_3_Darknight;
+						waves = Tower4_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_2_1;
+						waves = Tower4_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_2_1_Twilight;
+						waves = Tower4_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_2_1_Darknight;
+						waves = Tower4_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_2_2;
+						waves = Tower4_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_2_2_Twilight;
+						waves = Tower4_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_2_2_Darknight;
+						waves = Tower4_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower4_2_3;
+						waves = Tower4_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower4_2_3_Twilight;
+						waves = Tower4_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower4_2_3_Darknight;
+						waves = Tower4_2_3_Darknight;
 					}
 					break;
 				}
@@ -400,95 +396,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_1_1;
+						waves = Tower5_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_1_1_Twilight;
+						waves = Tower5_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_1_1_Darknight;
+						waves = Tower5_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_1_2;
+						waves = Tower5_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_1_2_Twilight;
+						waves = Tower5_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_1_2_Darknight;
+						waves = Tower5_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_1_3;
+						waves = Tower5_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_1_3_Twilight;
+						waves = Tower5_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_1_3_Darknight;
+						waves = Tower5_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_2_1;
+						waves = Tower5_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_2_1_Twilight;
+						waves = Tower5_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_2_1_Darknight;
+						waves = Tower5_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_2_2;
+						waves = Tower5_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_2_2_Twilight;
+						waves = Tower5_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_2_2_Darknight;
+						waves = Tower5_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower5_2_3;
+						waves = Tower5_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower5_2_3_Twilight;
+						waves = Tower5_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower5_2_3_Darknight;
+						waves = Tower5_2_3_Darknight;
 					}
 					break;
 				}
@@ -499,30 +495,30 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower6_1_1_Darknight;
+					waves = Tower6_1_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower6_1_2_Darknight;
+					waves = Tower6_1_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower6_1_3_Darknight;
+					waves = Tower6_1_3_Darknight;
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower6_2_1_Darknight;
+					waves = Tower6_2_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower6_2_2_Darknight;
+					waves = Tower6_2_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower6_2_3_Darknight;
+					waves = Tower6_2_3_Darknight;
 					break;
 				}
 				break;
@@ -532,95 +528,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_1_1;
+						waves = Tower7_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_1_1_Twilight;
+						waves = Tower7_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_1_1_Darknight;
+						waves = Tower7_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_1_2;
+						waves = Tower7_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_1_2_Twilight;
+						waves = Tower7_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_1_2_Darknight;
+						waves = Tower7_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_1_3;
+						waves = Tower7_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_1_3_Twilight;
+						waves = Tower7_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_1_3_Darknight;
+						waves = Tower7_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_2_1;
+						waves = Tower7_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_2_1_Twilight;
+						waves = Tower7_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_2_1_Darknight;
+						waves = Tower7_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_2_2;
+						waves = Tower7_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_2_2_Twilight;
+						waves = Tower7_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_2_2_Darknight;
+						waves = Tower7_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower7_2_3;
+						waves = Tower7_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower7_2_3_Twilight;
+						waves = Tower7_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower7_2_3_Darknight;
+						waves = Tower7_2_3_Darknight;
 					}
 					break;
 				}
@@ -631,95 +627,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_1_1;
+						waves = Tower8_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_1_1_Twilight;
+						waves = Tower8_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_1_1_Darknight;
+						waves = Tower8_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_1_2;
+						waves = Tower8_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_1_2_Twilight;
+						waves = Tower8_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_1_2_Darknight;
+						waves = Tower8_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_1_3;
+						waves = Tower8_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_1_3_Twilight;
+						waves = Tower8_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_1_3_Darknight;
+						waves = Tower8_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_2_1;
+						waves = Tower8_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_2_1_Twilight;
+						waves = Tower8_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_2_1_Darknight;
+						waves = Tower8_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_2_2;
+						waves = Tower8_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_2_2_Twilight;
+						waves = Tower8_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_2_2_Darknight;
+						waves = Tower8_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower8_2_3;
+						waves = Tower8_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower8_2_3_Twilight;
+						waves = Tower8_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower8_2_3_Darknight;
+						waves = Tower8_2_3_Darknight;
 					}
 					break;
 				}
@@ -730,30 +726,30 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower9_1_1_Darknight;
+					waves = Tower9_1_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower9_1_2_Darknight;
+					waves = Tower9_1_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower9_1_3_Darknight;
+					waves = Tower9_1_3_Darknight;
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower9_2_1_Darknight;
+					waves = Tower9_2_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower9_2_2_Darknight;
+					waves = Tower9_2_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower9_2_3_Darknight;
+					waves = Tower9_2_3_Darknight;
 					break;
 				}
 				break;
@@ -763,95 +759,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_1_1;
+						waves = Tower10_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_1_1_Twilight;
+						waves = Tower10_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_1_1_Darknight;
+						waves = Tower10_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_1_2;
+						waves = Tower10_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_1_2_Twilight;
+						waves = Tower10_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_1_2_Darknight;
+						waves = Tower10_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_1_3;
+						waves = Tower10_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_1_3_Twilight;
+						waves = Tower10_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_1_3_Darknight;
+						waves = Tower10_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_2_1;
+						waves = Tower10_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_2_1_Twilight;
+						waves = Tower10_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_2_1_Darknight;
+						waves = Tower10_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_2_2;
+						waves = Tower10_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_2_2_Twilight;
+						waves = Tower10_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_2_2_Darknight;
+						waves = Tower10_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower10_2_3;
+						waves = Tower10_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower10_2_3_Twilight;
+						waves = Tower10_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower10_2_3_Darknight;
+						waves = Tower10_2_3_Darknight;
 					}
 					break;
 				}
@@ -862,95 +858,95 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_1_1;
+						waves = Tower11_1_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_1_1_Twilight;
+						waves = Tower11_1_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_1_1_Darknight;
+						waves = Tower11_1_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_1_2;
+						waves = Tower11_1_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_1_2_Twilight;
+						waves = Tower11_1_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_1_2_Darknight;
+						waves = Tower11_1_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_1_3;
+						waves = Tower11_1_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_1_3_Twilight;
+						waves = Tower11_1_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_1_3_Darknight;
+						waves = Tower11_1_3_Darknight;
 					}
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_2_1;
+						waves = Tower11_2_1;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_2_1_Twilight;
+						waves = Tower11_2_1_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_2_1_Darknight;
+						waves = Tower11_2_1_Darknight;
 					}
 					break;
 				case 2:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_2_2;
+						waves = Tower11_2_2;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_2_2_Twilight;
+						waves = Tower11_2_2_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_2_2_Darknight;
+						waves = Tower11_2_2_Darknight;
 					}
 					break;
 				case 3:
-					if (num == 1 && num2 == 1)
+					if (round == 1 && backgroundTime == 1)
 					{
-						array = EnemyWave.Tower11_2_3;
+						waves = Tower11_2_3;
 					}
-					else if (num == 1 && num2 == 2)
+					else if (round == 1 && backgroundTime == 2)
 					{
-						array = EnemyWave.Tower11_2_3_Twilight;
+						waves = Tower11_2_3_Twilight;
 					}
 					else
 					{
-						array = EnemyWave.Tower11_2_3_Darknight;
+						waves = Tower11_2_3_Darknight;
 					}
 					break;
 				}
@@ -961,30 +957,30 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower12_1_1_Darknight;
+					waves = Tower12_1_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower12_1_2_Darknight;
+					waves = Tower12_1_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower12_1_3_Darknight;
+					waves = Tower12_1_3_Darknight;
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Tower12_2_1_Darknight;
+					waves = Tower12_2_1_Darknight;
 					break;
 				case 2:
-					array = EnemyWave.Tower12_2_2_Darknight;
+					waves = Tower12_2_2_Darknight;
 					break;
 				case 3:
-					array = EnemyWave.Tower12_2_3_Darknight;
+					waves = Tower12_2_3_Darknight;
 					break;
 				}
 				break;
@@ -994,148 +990,148 @@ public partial class EnemyWave : MonoBehaviour
 		// used without a null check, unlike EnemyControl above.
 		case 13:
 		{
-			int bossroundBossManager = GameManager.round;
+			int bossRound = GameManager.round;
 			switch (BossManager.instance.currentBoss)
 			{
-			case 1:
+			case (int)Boss.BossType.fire:
 				switch (healthNum)
 				{
 				case 1:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
 						// Only Boss 1 splits on the round. Round 1 uses the _1 tables, and any
 						// other round, including 0, uses the _2 tables, because this reads
-						// GameManager.round directly rather than the adjusted num.
-						if (bossroundBossManager == 1)
+						// GameManager.round directly rather than the adjusted round.
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_1_1_1;
+							waves = Boss1_1_1_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_1_1_2;
+							waves = Boss1_1_1_2;
 						}
 						break;
 					case 2:
-						if (bossroundBossManager == 1)
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_1_2_1;
+							waves = Boss1_1_2_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_1_2_2;
+							waves = Boss1_1_2_2;
 						}
 						break;
 					case 3:
-						if (bossroundBossManager == 1)
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_1_3_1;
+							waves = Boss1_1_3_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_1_3_2;
+							waves = Boss1_1_3_2;
 						}
 						break;
 					}
 					break;
 				case 2:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
-						if (bossroundBossManager == 1)
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_2_1_1;
+							waves = Boss1_2_1_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_2_1_2;
+							waves = Boss1_2_1_2;
 						}
 						break;
 					case 2:
-						if (bossroundBossManager == 1)
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_2_2_1;
+							waves = Boss1_2_2_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_2_2_2;
+							waves = Boss1_2_2_2;
 						}
 						break;
 					case 3:
-						if (bossroundBossManager == 1)
+						if (bossRound == 1)
 						{
-							array = EnemyWave.Boss1_2_3_1;
+							waves = Boss1_2_3_1;
 						}
 						else
 						{
-							array = EnemyWave.Boss1_2_3_2;
+							waves = Boss1_2_3_2;
 						}
 						break;
 					}
 					break;
 				}
 				break;
-			case 2:
+			case (int)Boss.BossType.death:
 				switch (healthNum)
 				{
 				case 1:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
-						array = EnemyWave.Boss2_1_1;
+						waves = Boss2_1_1;
 						break;
 					case 2:
-						array = EnemyWave.Boss2_1_2;
+						waves = Boss2_1_2;
 						break;
 					case 3:
-						array = EnemyWave.Boss2_1_3;
+						waves = Boss2_1_3;
 						break;
 					}
 					break;
 				case 2:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
-						array = EnemyWave.Boss2_2_1;
+						waves = Boss2_2_1;
 						break;
 					case 2:
-						array = EnemyWave.Boss2_2_2;
+						waves = Boss2_2_2;
 						break;
 					case 3:
-						array = EnemyWave.Boss2_2_3;
+						waves = Boss2_2_3;
 						break;
 					}
 					break;
 				}
 				break;
-			case 3:
+			case (int)Boss.BossType.dragon:
 				switch (healthNum)
 				{
 				case 1:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
-						array = EnemyWave.Boss3_1_1;
+						waves = Boss3_1_1;
 						break;
 					case 2:
-						array = EnemyWave.Boss3_1_2;
+						waves = Boss3_1_2;
 						break;
 					case 3:
-						array = EnemyWave.Boss3_1_3;
+						waves = Boss3_1_3;
 						break;
 					}
 					break;
 				case 2:
-					switch (EnemyWave.currentWavePack)
+					switch (currentWavePack)
 					{
 					case 1:
-						array = EnemyWave.Boss3_2_1;
+						waves = Boss3_2_1;
 						break;
 					case 2:
-						array = EnemyWave.Boss3_2_2;
+						waves = Boss3_2_2;
 						break;
 					case 3:
-						array = EnemyWave.Boss3_2_3;
+						waves = Boss3_2_3;
 						break;
 					}
 					break;
@@ -1149,30 +1145,30 @@ public partial class EnemyWave : MonoBehaviour
 			switch (healthNum)
 			{
 			case 1:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Boss4_1_1;
+					waves = Boss4_1_1;
 					break;
 				case 2:
-					array = EnemyWave.Boss4_1_2;
+					waves = Boss4_1_2;
 					break;
 				case 3:
-					array = EnemyWave.Boss4_1_3;
+					waves = Boss4_1_3;
 					break;
 				}
 				break;
 			case 2:
-				switch (EnemyWave.currentWavePack)
+				switch (currentWavePack)
 				{
 				case 1:
-					array = EnemyWave.Boss4_2_1;
+					waves = Boss4_2_1;
 					break;
 				case 2:
-					array = EnemyWave.Boss4_2_2;
+					waves = Boss4_2_2;
 					break;
 				case 3:
-					array = EnemyWave.Boss4_2_3;
+					waves = Boss4_2_3;
 					break;
 				}
 				break;
@@ -1181,17 +1177,17 @@ public partial class EnemyWave : MonoBehaviour
 		}
 		// Hands out the next entry of the pack and advances the shared index, so the index is kept
 		// across calls.
-		if (EnemyWave.currentIndex < array.Length)
+		if (currentIndex < waves.Length)
 		{
-			return array[EnemyWave.currentIndex++];
+			return waves[currentIndex++];
 		}
 		// When the pack is used up, or the selection was empty, a new pack is drawn and the method
 		// calls itself again. The tower and health values are unchanged, so the reset at the top
 		// is skipped. If no table matches, or every candidate table is empty, this recursion never
 		// ends.
-		EnemyWave.currentWavePack = Mathf.FloorToInt((float)UnityEngine.Random.Range(1, 4));
-		EnemyWave.currentIndex = 0;
-		return EnemyWave.GetNext(towerNum, healthNum);
+		currentWavePack = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
+		currentIndex = 0;
+		return GetNext(towerNum, healthNum);
 	}
 
 	/// <summary>

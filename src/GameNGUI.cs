@@ -131,7 +131,7 @@ public class GameNGUI : MonoBehaviour {
 	}
 	
 	void Start () {
-		Transform[] buttonTransform = base.gameObject.GetComponentsInChildren<Transform> ();
+		Transform[] buttonTransform = gameObject.GetComponentsInChildren<Transform> ();
 		for (int i = 0; i < buttonTransform.Length; i ++) {
 			GameObject button = buttonTransform[i].gameObject;
 			// Only objects that have a renderer and whose name is an offset key get UVs. Every
@@ -158,12 +158,12 @@ public class GameNGUI : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(isGameLose && saveMeTimer>0) {
-			// Rounding up shows 5 down to 1. At 4.2 seconds left, for example, num is 5 and the
-			// countdown shows frame 4 of the 5x2 sheet.
-			int num = Mathf.CeilToInt(saveMeTimer);
+			// Rounding up shows 5 down to 1. At 4.2 seconds left, for example, secondsLeft is 5 and
+			// the countdown shows frame 4 of the 5x2 sheet.
+			int secondsLeft = Mathf.CeilToInt(saveMeTimer);
 			saveMeTimer -= Time.deltaTime;
 			// This assumes SaveMeGroup was found in Awake, because SetGameLose has turned it on.
-			SpriteAnimator.AnimateToIndex(SaveMeGroup.transform.Find("countdown").renderer,5, 2, num-1);
+			SpriteAnimator.AnimateToIndex(SaveMeGroup.transform.Find("countdown").renderer,5, 2, secondsLeft-1);
 			if(saveMeTimer <= 0) {
 				SaveMeNo();
 			}

@@ -133,7 +133,7 @@ public class InGameTutorialManager : MonoBehaviour {
 				if(timer > 4f)
 				{
 					readyfight.SetActive(true);
-					Destroy(this.gameObject);
+					Destroy(gameObject);
 				}
 				break;
 			}

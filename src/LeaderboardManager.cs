@@ -39,7 +39,7 @@ public class LeaderboardManager : MonoBehaviour {
 	}
 
 	private void Report(int value, string board) {
-		Social.ReportScore((long) value, board, success => {
+		Social.ReportScore(value, board, success => {
 			Debug.Log("Leaderboard " + board + " " + value + (success ? " reported" : " not reported"));
 		});
 	}

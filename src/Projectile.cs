@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class Projectile
 {
-	public Projectile()
-	{
-	}
-
 	/// <summary>
 	/// This is negative, so it pulls y downward. It is a static field that can be changed at
 	/// runtime, and every arc computation reads it.
@@ -14,7 +10,7 @@ public class Projectile
 
 	public static Vector3 getStartSpeed(Vector3 start, Vector3 end, float time)
 	{
-		return new Vector3(Projectile.getStartXSpeed(start.x, end.x, time), Projectile.getStartYSpeed(start.y, end.y, time), 0f);
+		return new Vector3(getStartXSpeed(start.x, end.x, time), getStartYSpeed(start.y, end.y, time), 0f);
 	}
 
 	public static float getStartXSpeed(float startX, float endX, float time)
@@ -28,7 +24,7 @@ public class Projectile
 	/// </summary>
 	public static float getStartYSpeed(float startY, float endY, float time)
 	{
-		return (endY - startY - 0.5f * (float)Projectile.GRAVITY * time * time) / time;
+		return (endY - startY - 0.5f * GRAVITY * time * time) / time;
 	}
 
 	/// <summary>
@@ -38,15 +34,15 @@ public class Projectile
 	/// </summary>
 	public static float MoveAlong(GameObject go, Vector3 start, Vector3 end, float currentTime, float allTime)
 	{
-		Vector3 startSpeed = Projectile.getStartSpeed(start, end, allTime);
+		Vector3 startSpeed = getStartSpeed(start, end, allTime);
 		float x = start.x + startSpeed.x * currentTime;
-		float y = start.y + (startSpeed.y * currentTime + 0.5f * (float)Projectile.GRAVITY * currentTime * currentTime);
-		Vector3 vector = new Vector3(x, y, 0f);
-		go.transform.position = vector;
+		float y = start.y + (startSpeed.y * currentTime + 0.5f * GRAVITY * currentTime * currentTime);
+		Vector3 position = new Vector3(x, y, 0f);
+		go.transform.position = position;
 		currentTime += 0.01f;
 		x = start.x + startSpeed.x * currentTime;
-		y = start.y + (startSpeed.y * currentTime + 0.5f * (float)Projectile.GRAVITY * currentTime * currentTime);
+		y = start.y + (startSpeed.y * currentTime + 0.5f * GRAVITY * currentTime * currentTime);
 		Vector3 to = new Vector3(x, y, 0f);
-		return Vector3.Angle(to - vector, new Vector3(1f, 0f, 0f)) * (float)((!((to - vector).y < 0f)) ? 1 : -1);
+		return Vector3.Angle(to - position, new Vector3(1f, 0f, 0f)) * (((to - position).y < 0f) ? -1 : 1);
 	}
 }

@@ -27,13 +27,13 @@ public class RewardManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int currentScore10 = ScoreManager.instance.GetScore();
-		int currentCombo10 = ComboManager.instance.GetMaxComboThisRound();
-		int currentTower10 = GameManager.instance.GetTowerDestroyedThisRound();
+		int score = ScoreManager.instance.GetScore();
+		int maxCombo = ComboManager.instance.GetMaxComboThisRound();
+		int towersDestroyed = GameManager.instance.GetTowerDestroyedThisRound();
 
-		currentTower.text = string.Empty + currentTower10;
-		currentCombo.text = string.Empty + currentCombo10;
-		currentScore.text = string.Empty + currentScore10;
+		currentTower.text = string.Empty + towersDestroyed;
+		currentCombo.text = string.Empty + maxCombo;
+		currentScore.text = string.Empty + score;
 
 		recentCoin = CoinManager.instance.GetRecentCoin();
 
@@ -51,13 +51,13 @@ public class RewardManager : MonoBehaviour {
 		allCoin.text = string.Empty + oldAllCoin;
 		currentCoin.text = "0";
 
-		UserStatistics.SetBestCombo(currentCombo10);
-		UserStatistics.SetBestScore(currentScore10);
-		UserStatistics.SetBestTower(currentTower10);
+		UserStatistics.SetBestCombo(maxCombo);
+		UserStatistics.SetBestScore(score);
+		UserStatistics.SetBestTower(towersDestroyed);
 
-		LeaderboardManager.instance.ReportCombo(currentCombo10);
-		LeaderboardManager.instance.ReportScore(currentScore10);
-		LeaderboardManager.instance.ReportTower(currentTower10);
+		LeaderboardManager.instance.ReportCombo(maxCombo);
+		LeaderboardManager.instance.ReportScore(score);
+		LeaderboardManager.instance.ReportTower(towersDestroyed);
 	}
 
 	void Update () {

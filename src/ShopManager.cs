@@ -123,11 +123,11 @@ public class ShopManager : MonoBehaviour {
 		int price = s.getPrice(lv);
 		if(CoinManager.Buy(price)){
 			NGUITools.PlaySound(purchaseClip);
-			int v = PlayerPrefs.GetInt(GetActiveSkillLevelKey((selectedActiveSkill-1)));
+			int level = PlayerPrefs.GetInt(GetActiveSkillLevelKey((selectedActiveSkill-1)));
 			// Levels stop rising at 6; PrepareBuyActiveSkill hides the price and button once the
 			// level is above 5.
-			if(v <= 5){
-				PlayerPrefs.SetInt(GetActiveSkillLevelKey((selectedActiveSkill-1)) , v+1);
+			if(level <= 5){
+				PlayerPrefs.SetInt(GetActiveSkillLevelKey((selectedActiveSkill-1)) , level+1);
 			}
 			// The detail panel is refreshed before the lock icons so that both show the new level.
 			PrepareBuyActiveSkill();
@@ -209,7 +209,7 @@ public class ShopManager : MonoBehaviour {
 			activeSkillPrice.text = ""+s.getPrice(lv);
 		}
 		// The bar fills in sixths of the 0-6 level range, e.g. level 3 gives 0.5.
-		activeSkillBar.fillAmount = ((float)lv)/6f;
+		activeSkillBar.fillAmount = lv/6f;
 
 		if(selectedActiveSkill == 8 && lv == 1){
 			// Skill 8 tops out at level 1, so it shows a full bar.
@@ -555,51 +555,51 @@ public class ShopManager : MonoBehaviour {
 	/// </summary>
 	public static SkillManager.Skills [] GetMoreSkillChance(){
 		int slotCount = PlayerPrefs.GetInt(SLOT_COUNT);
-		System.Collections.Generic.List<SkillManager.Skills> s = new System.Collections.Generic.List<SkillManager.Skills>();
+		System.Collections.Generic.List<SkillManager.Skills> skills = new System.Collections.Generic.List<SkillManager.Skills>();
 		for(int i=1; i<=slotCount; i++){
 			int equip = PlayerPrefs.GetInt(SLOT_EQUIP_KEY_PREFIX + i);
 			if(equip >= 6){
 				switch(equip){
 				case 6:
-				s.Add(SkillManager.Skills.lighting);
+				skills.Add(SkillManager.Skills.lighting);
 				break;
 				case 7:
-				s.Add(SkillManager.Skills.time);
+				skills.Add(SkillManager.Skills.time);
 				break;
 				case 8:
-				s.Add(SkillManager.Skills.shield);
+				skills.Add(SkillManager.Skills.shield);
 				break;
 				case 9:
-				s.Add(SkillManager.Skills.sharpEye);
+				skills.Add(SkillManager.Skills.sharpEye);
 				break;
 				case 10:
-				s.Add(SkillManager.Skills.heal);
+				skills.Add(SkillManager.Skills.heal);
 				break;
 				case 11:
-				s.Add(SkillManager.Skills.fire);
+				skills.Add(SkillManager.Skills.fire);
 				break;
 				case 12:
-				s.Add(SkillManager.Skills.upgrade);
+				skills.Add(SkillManager.Skills.upgrade);
 				break;
 				case 13:
-				s.Add(SkillManager.Skills.vastExplosion);
+				skills.Add(SkillManager.Skills.vastExplosion);
 				break;
 				case 14:
-				s.Add(SkillManager.Skills.freeDamage);
+				skills.Add(SkillManager.Skills.freeDamage);
 				break;
 				case 15:
-				s.Add(SkillManager.Skills.coin);
+				skills.Add(SkillManager.Skills.coin);
 				break;
 				case 16:
-				s.Add(SkillManager.Skills.golem);
+				skills.Add(SkillManager.Skills.golem);
 				break;
 				case 17:
-				s.Add(SkillManager.Skills.hadoken);
+				skills.Add(SkillManager.Skills.hadoken);
 				break;
 				}
 			}
 		}
-		return s.ToArray();
+		return skills.ToArray();
 	}
 
 	public static bool isDoubleCoin(){

@@ -72,8 +72,7 @@ public class SkillHadoken : MonoBehaviour
 				// spawn sets this name.
 				if(currentGo.name == "hadokenBall")
 				{
-					HadokenBall tmp =  currentGo.GetComponent<HadokenBall>();
-					tmp.ThrowBall();
+					currentGo.GetComponent<HadokenBall>().ThrowBall();
 				}
 			}
 		}

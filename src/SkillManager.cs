@@ -357,8 +357,8 @@ public class SkillManager : MonoBehaviour
             {
                 regressionTimer = 0f;
 
-                GameObject obj = Instantiate(skillHeal) as GameObject;
-                obj.GetComponent<SkillHeal>().SetRegression();
+                GameObject heal = Instantiate(skillHeal) as GameObject;
+                heal.GetComponent<SkillHeal>().SetRegression();
             }
         }
 	}
@@ -413,7 +413,7 @@ public class SkillManager : MonoBehaviour
 	{
 		// 真ん中軌道ぶんと、軌道2本ぶんだけ用意する。
 		// 先に部屋に置いて消すのでなく、要望に応じて作るふうに。
-		GameObject skillDir = (GameObject)Instantiate(this.skillDirection);
+		GameObject skillDir = (GameObject)Instantiate(skillDirection);
 
         switch (direction)
         {
@@ -478,8 +478,8 @@ public class SkillManager : MonoBehaviour
 			
 			case Skills.lighting: {
 				SoundManager.instance.PlaySound(SoundManager.SoundType.skillLightning1);
-	            GameObject obj = Instantiate(skillLightning) as GameObject;
-	            obj.GetComponent<SkillLightning>().SetDirection(direction);
+	            GameObject lightning = Instantiate(skillLightning) as GameObject;
+	            lightning.GetComponent<SkillLightning>().SetDirection(direction);
 	            break;
 			}
 			
@@ -490,8 +490,8 @@ public class SkillManager : MonoBehaviour
 	
 			case Skills.golem: {
 				SoundManager.instance.PlaySound(SoundManager.SoundType.skillGolem);
-	            GameObject obj = Instantiate(skillGolem) as GameObject;
-	            obj.GetComponent<SkillGolem>().SetDirection(direction);
+	            GameObject golem = Instantiate(skillGolem) as GameObject;
+	            golem.GetComponent<SkillGolem>().SetDirection(direction);
 	            break;
 			}
 	
@@ -571,14 +571,14 @@ public class SkillManager : MonoBehaviour
     /// </summary>
     public void CreateSpecialFreeDamage()
     {
-        GameObject obj = Instantiate(skillFreeDamage) as GameObject;
-        obj.GetComponent<SkillFreeDamage>().SetSpecialCase();
+        GameObject freeDamage = Instantiate(skillFreeDamage) as GameObject;
+        freeDamage.GetComponent<SkillFreeDamage>().SetSpecialCase();
     }
 
     public void CreateSpecialVastExplosion()
     {
-        GameObject obj = Instantiate(skillVastExplosion) as GameObject;
-        obj.GetComponent<SkillVastExplosion>().SetSpecialCase();
+        GameObject explosion = Instantiate(skillVastExplosion) as GameObject;
+        explosion.GetComponent<SkillVastExplosion>().SetSpecialCase();
     }
 
     /// <summary>
@@ -587,13 +587,13 @@ public class SkillManager : MonoBehaviour
     /// </summary>
     public void HealAfterDefeatEnemy()
     {
-        GameObject obj = Instantiate(skillHeal) as GameObject;
-        obj.GetComponent<SkillHeal>().SetDefeatEnemy();
+        GameObject heal = Instantiate(skillHeal) as GameObject;
+        heal.GetComponent<SkillHeal>().SetDefeatEnemy();
     }
 
     public void HealAfterDefeatBoss()
     {
-        GameObject obj = Instantiate(skillHeal) as GameObject;
-        obj.GetComponent<SkillHeal>().SetDefeatBoss();
+        GameObject heal = Instantiate(skillHeal) as GameObject;
+        heal.GetComponent<SkillHeal>().SetDefeatBoss();
     }
 }

@@ -178,10 +178,10 @@ public class SoundManager : MonoBehaviour {
 
 		for(int i = 0 ; i < poolSize ; i++){
 			soundPool[i] = (Instantiate(soundPoolGO) as GameObject).audio;
-			soundPool[i].transform.parent = this.transform;
+			soundPool[i].transform.parent = transform;
 		}
 
-		Transform bossT = this.transform.Find("boss");
+		Transform bossT = transform.Find("boss");
 		if(bossT != null){
 			boss = bossT.GetComponent<AudioSource>();
 		}

@@ -23,7 +23,7 @@ public class SpriteAnimator : MonoBehaviour {
 			// A one-shot run ends once the timer passes the last frame; if it is kept, the timer
 			// is pinned inside the last frame so it stays on screen.
 			if (timer >= interval * frameCount) {
-				if(destroyAfterAnimate) GameObject.Destroy(this.gameObject);
+				if(destroyAfterAnimate) GameObject.Destroy(gameObject);
 				else timer = interval * (frameCount - 1);
 			}
 		}

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class TestBoomerang : MonoBehaviour
 {
-	public TestBoomerang()
-	{
-	}
-
 		private void Start()
 	{
 	}
@@ -19,7 +15,7 @@ public class TestBoomerang : MonoBehaviour
 		/// </summary>
 		private void OnDrawGizmos()
 	{
-		iTween.DrawPath(this.waypoint, Color.black);
+		iTween.DrawPath(waypoint, Color.black);
 	}
 
 		public Transform[] waypoint;

@@ -30,7 +30,7 @@ public class TutorialHand : MonoBehaviour {
 		moveTimer += Time.deltaTime;
 
 		if (moveTimer > speedTime) {
-			GameObject.Destroy(this.gameObject);
+			GameObject.Destroy(gameObject);
 		}
 	}
 

@@ -153,7 +153,7 @@ public class TutorialManager : MonoBehaviour
 				// Stage 1 runs for a single frame, so the sound, attack and warp fire exactly once
 				// before the 3 second wait.
 				WizardTutorial.instance.Attack();
-				this.EnemyWarp.SetActive(true);
+				EnemyWarp.SetActive(true);
 				tutorialSubStep = 2;		
 				break;
 			case 2:

@@ -28,7 +28,7 @@ public class WitchBarrier : MonoBehaviour {
 		if (timer >= duration) {
 			// Clearing the static before destroying lets other code see that no barrier exists.
 			instance = null;
-			Destroy(this.gameObject);
+			Destroy(gameObject);
 		}
 		Animate ();
 	}

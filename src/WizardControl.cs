@@ -62,7 +62,7 @@ public class WizardControl : MonoBehaviour {
 				}
 			}
 		// The bar is full at combo 15, the threshold for level 5.
-		GameNGUI.instance.SetCharge((float)ComboManager.instance.GetComboCount()/15f);
+		GameNGUI.instance.SetCharge(ComboManager.instance.GetComboCount()/15f);
 		// The level rises by at most one per frame, so a large combo jump climbs over several
 		// frames.
 		if(ComboManager.instance.GetComboCount() >= GetNextLevelCombo()){
@@ -169,7 +169,7 @@ public class WizardControl : MonoBehaviour {
 	
 	public void Hit(bool isDead){
 		// Once dead, later hits are ignored.
-		if((myState != WizardState.dead)){
+		if(myState != WizardState.dead){
 			animationTimer = 0;
 		currentChargeLevel = 0;
 		if(isDead){
