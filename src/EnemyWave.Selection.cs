@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public partial class EnemyWave : MonoBehaviour
@@ -41,7 +40,7 @@ public partial class EnemyWave : MonoBehaviour
 			// Random.Range with int arguments excludes the upper bound, so this yields 1, 2 or 3,
 			// matching the three pack cases below; the float conversion and FloorToInt leave the
 			// value unchanged.
-			currentWavePack = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
+			currentWavePack = Mathf.FloorToInt(Random.Range(1, 4));
 			// Restarting at zero ties the index to the freshly chosen pack; keeping the old index
 			// would skip the first entries of the new pack.
 			currentIndex = 0;
@@ -1185,7 +1184,7 @@ public partial class EnemyWave : MonoBehaviour
 		// calls itself again. The tower and health values are unchanged, so the reset at the top
 		// is skipped. If no table matches, or every candidate table is empty, this recursion never
 		// ends.
-		currentWavePack = Mathf.FloorToInt(UnityEngine.Random.Range(1, 4));
+		currentWavePack = Mathf.FloorToInt(Random.Range(1, 4));
 		currentIndex = 0;
 		return GetNext(towerNum, healthNum);
 	}

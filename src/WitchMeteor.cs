@@ -22,7 +22,7 @@ public class WitchMeteor : Enemy {
 
 		if (lane == 1) {
 			targetPos = CharacterControl.TARGET_UP;
-			// Float Random.Range includes both ends, so the spawn height varies within the band.
+			// Random.Range with int arguments excludes the maximum, so the spawn height is 3 or 4.
 			spawnPos = new Vector3 (spawnX, Random.Range (3, 5), 0);
 		}
 		else if (lane == 2) {
